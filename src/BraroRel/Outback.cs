@@ -1,0 +1,51 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace BraroRel {
+    public class Outback : MonoBehaviour {
+
+        private int leavetime;
+        private int backtime;
+        private bool isleave = true;
+        public Action onApplicationFocus { get; set; }
+
+        public Action onApplicationQuit { get; set; }
+
+        /// <summary>
+        /// hasFocus is stored as it arrives: isleave is true while the app has focus.
+        /// </summary>
+        void OnApplicationFocus(bool hasFocus) {
+            isleave = hasFocus;
+            if (!isleave) {
+                // Time is counted in minutes since midnight, e.g. 14:35 gives 14*60+35 = 875.
+                leavetime = DateTime.Now.Hour * 60 + DateTime.Now.Minute;
+            } else {
+                backtime = DateTime.Now.Hour * 60 + DateTime.Now.Minute;
+                int lee = backtime - leavetime;
+                // The callback runs only after 20 or more minutes away; shorter absences do
+                // nothing.
+                if (lee >= 20) {
+                    if (onApplicationFocus != null) {
+                        onApplicationFocus();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs for both pause and resume, as well as on quit, so handlers can fire several times
+        /// per session.
+        /// </summary>
+        void OnApplicationPause(bool pauseStatus) {
+            if (onApplicationQuit != null) {
+                onApplicationQuit();
+            }
+        }
+        void OnApplicationQuit() {
+            if (onApplicationQuit != null) {
+                onApplicationQuit();
+            }
+        }
+    }
+}

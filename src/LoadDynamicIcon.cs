@@ -1,0 +1,73 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+using System;
+
+public class LoadDynamicIcon : MonoBehaviour
+{
+	bool isFirst = false;
+    [SerializeField]
+    private Image dynmicImg;
+
+    private string currentIcon = string.Empty;
+
+	// Use this for initialization
+	void Start ()
+    {
+		// Reads the path once on start; an empty string means no image, so the current sprite
+		// stays.
+		currentIcon = PlayerPrefs.GetString("O7_IMG_PATH");
+		Debug.Log("this from o7 img path is = " + currentIcon);
+
+		if (currentIcon != string.Empty)
+		{
+			onLoadImg();
+		}
+	}
+	
+	// Update is called once per frame
+	void Update ()
+    {
+		string tempPath = PlayerPrefs.GetString("O7_IMG_PATH");
+		// Until a load finishes, this starts a load every frame; after that, only a changed path
+		// does.
+		if (currentIcon != tempPath || !isFirst)
+		{
+			currentIcon = tempPath;
+			if (currentIcon != string.Empty)
+			{
+				onLoadImg();
+			}
+		}
+	}
+	
+	IEnumerator Load()
+    {
+		WWW www = new WWW("file://" + this.currentIcon);
+		yield return www;
+		
+		if (www != null && String.IsNullOrEmpty(www.error))
+		{
+			Texture2D temp_texture = www.texture;
+			Debug.Log("the image width = " + temp_texture.width + ", height = " + temp_texture.height); 
+			// Covers the whole texture with a centred pivot.
+			Sprite tempSprite = Sprite.Create (temp_texture, new Rect (0, 0, temp_texture.width, temp_texture.height), new Vector2 (0.5f, 0.5f));
+			dynmicImg.sprite = tempSprite;
+			isFirst = true;
+		}
+		else {
+			// Set on failure too, so a bad path stops the per-frame loading.
+			isFirst = true;
+			if(www!=null){
+				Debug.Log("THE ERROR RESOH IS : "+www.error);
+			}
+			isFirst = true;
+			
+		}
+	}
+	
+	void onLoadImg()
+    {
+		StartCoroutine(Load());
+	}
+}

@@ -1,0 +1,12 @@
+namespace LuaFramework
+{
+    /// <summary>
+    /// Adds nothing to Manager.
+    /// </summary>
+    public class AdManager : Manager
+    {
+        public AdManager ()
+        {
+        }
+    }
+}
