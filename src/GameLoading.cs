@@ -568,6 +568,7 @@ public class GameLoading : MonoBehaviour
     /// </summary>
     private void initTipsPanel()
     {
+        if (this.m_TextMeshPro != null) return;
         this.m_TextMeshPro = this.tipsPanel.Get(0) as TMP_Text;
         this.m_Button_yes = this.tipsPanel.Get(1) as Button;
         this.m_Text_yes = this.tipsPanel.Get(2) as TMP_Text;
@@ -576,8 +577,7 @@ public class GameLoading : MonoBehaviour
         this.m_Button_yes2 = this.tipsPanel.Get(5) as Button;
         this.m_Text_yes2 = this.tipsPanel.Get(6) as TMP_Text;
 
-        // Listeners are added on every ShowTips call, so repeated prompts stack up duplicate click
-        // handlers.
+        // Slots are read and listeners added on the first prompt only, so each click answers once.
         this.m_Button_yes.onClick.AddListener(onclickYes);
 
         this.m_Button_yes2.onClick.AddListener(onclickYes);

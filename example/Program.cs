@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using LuaFramework;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+namespace Example
+{
+    /// <summary>
+    /// Plays Unity's part: builds the objects of the named start, runs the frame loop, prints the
+    /// Debug log and delivers the player's typed lines (see README).
+    /// </summary>
+    public static class Program
+    {
+        public static readonly Dictionary<string, Func<GameObject>> Starts = new Dictionary<string, Func<GameObject>>
+        {
+            { "Loading", LoadingScene.Build },
+        };
+
+        public static int Main(string[] args)
+        {
+            Console.OutputEncoding = Encoding.UTF8;
+            string start = args.Length > 0 ? args[0] : "Loading";
+            if (!Starts.ContainsKey(start))
+            {
+                Console.Error.WriteLine("unknown start " + start + "; starts: " + string.Join(", ", Starts.Keys));
+                return 2;
+            }
+            Application.logMessageReceived += (text, stack, type) => Console.WriteLine("[" + type + "] " + text);
+            Starts[start]();
+            Engine.Step(1);
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                line = line.Trim();
+                if (line.Length == 0 || line.StartsWith("#")) continue;
+                Console.WriteLine("> " + line);
+                if (line == "quit") break;
+                try { Run(line); }
+                catch (Exception e) { Console.WriteLine("! " + e.Message); }
+            }
+            Engine.Quit();
+            return 0;
+        }
+
+        /// <summary>Carries out one typed line.</summary>
+        public static void Run(string line)
+        {
+            string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            switch (words[0])
+            {
+                case "frames":
+                    Engine.Step(int.Parse(words[1]));
+                    break;
+                case "click":
+                    Click(Find(words[1]));
+                    break;
+                case "type":
+                    Find(words[1]).GetComponent<InputField>().text = string.Join(" ", words.Skip(2));
+                    break;
+                case "dispatch":
+                    LuaHelper.GetEventManager().Dispatch(words[1], words.Skip(2).ToArray<object>());
+                    break;
+                case "listen":
+                    string name = words[1];
+                    LuaHelper.GetEventManager().addListener(name, a => Console.WriteLine("event " + name + "(" + string.Join(", ", a) + ")"));
+                    break;
+                case "tree":
+                    foreach (GameObject root in UnityEngine.Object.FindObjectsOfType<GameObject>().Where(g => g.transform.parent == null))
+                        Print(root.transform, 0);
+                    break;
+                case "pref":
+                    Console.WriteLine(words[1] + " = " + (PlayerPrefs.HasKey(words[1]) ? PlayerPrefs.GetString(words[1], PlayerPrefs.GetInt(words[1]).ToString()) : "(none)"));
+                    break;
+                default:
+                    throw new ArgumentException("unknown command " + words[0]);
+            }
+        }
+
+        static GameObject Find(string path)
+        {
+            GameObject go = GameObject.Find(path);
+            if (go == null) throw new ArgumentException("no active object " + path);
+            return go;
+        }
+
+        /// <summary>Presses and releases the pointer on an object, as the input module does.</summary>
+        public static void Click(GameObject go)
+        {
+            PointerEventData data = new PointerEventData(null) { pointerEnter = go, pointerPress = go };
+            ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
+            ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerUpHandler);
+            ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerClickHandler);
+        }
+
+        static void Print(Transform t, int depth)
+        {
+            StringBuilder sb = new StringBuilder(new string(' ', depth * 2) + t.name);
+            if (!t.gameObject.activeSelf) sb.Append(" (inactive)");
+            if (t is RectTransform rt && rt.sizeDelta != new Vector2(100, 100)) sb.Append(" size=" + rt.sizeDelta);
+            foreach (Component c in t.GetComponents<Component>())
+            {
+                if (c is TMPro.TMP_Text tmp) sb.Append(" text=\"" + tmp.text + "\"");
+                else if (c is Text txt) sb.Append(" text=\"" + txt.text + "\"");
+                else if (c is InputField input) sb.Append(" input=\"" + input.text + "\"");
+            }
+            Console.WriteLine(sb);
+            for (int i = 0; i < t.childCount; i++) Print(t.GetChild(i), depth + 1);
+        }
+    }
+}

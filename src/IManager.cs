@@ -1,0 +1,6 @@
+/// <summary>
+/// Marks the components the facade keeps as managers.
+/// </summary>
+public interface IManager
+{
+}

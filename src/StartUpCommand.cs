@@ -1,0 +1,18 @@
+using F.events;
+using LuaFramework;
+
+/// <summary>
+/// The game's start-up, run once by AppFacade.StartUp: adds the managers. The loading screen
+/// subscribes to its events as soon as the event manager is up.
+/// </summary>
+public class StartUpCommand : ControllerCommand
+{
+    public override void Execute(IMessage message)
+    {
+        if (!Util.CheckEnvironment()) return;
+
+        AppFacade.Instance.AddManager<EventManager>(ManagerName.Event);
+        GameLoading.init();
+        AppFacade.Instance.AddManager<GameManager>(ManagerName.Game);
+    }
+}
