@@ -21,6 +21,12 @@ namespace UnityEngine
 
         public static int frameCount { get; private set; }
 
+        /// <summary>Stand-ins that run with the frame loop (tweens, players, transfers) hook in
+        /// here: Ticked runs each frame after Update, before coroutines and LateUpdate;
+        /// Resetting runs in Reset.</summary>
+        internal static event Action Ticked;
+        internal static event Action Resetting;
+
         /// <summary>Runs n frames.</summary>
         public static void Step(int n = 1)
         {
@@ -69,6 +75,7 @@ namespace UnityEngine
             Resources.Reset();
             PlayerPrefs.Reload();
             Application.Reset();
+            Resetting?.Invoke();
         }
 
         static void Frame()
@@ -88,6 +95,7 @@ namespace UnityEngine
             }
             foreach (Behaviour b in Running()) if (b.m_Started && Live(b)) Message(b, "FixedUpdate");
             foreach (Behaviour b in Running()) if (b.m_Started && Live(b)) Message(b, "Update");
+            if (Ticked != null) Guard(Ticked);
             ResumeCoroutines(false);
             foreach (Behaviour b in Running()) if (b.m_Started && Live(b)) Message(b, "LateUpdate");
             ResumeCoroutines(true);
