@@ -1,7 +1,9 @@
 // Stand-in for Unity's asset types and Resources. Resources.Load reads placeholder files under
 // src/Resources/: .txt/.bytes/.json give a TextAsset, .prefab a GameObject built from the component
 // type names listed one a line (a SpriteRenderer gets a blank Sprite), .wav a blank AudioClip whose
-// length is the number in its name (else 1 s), .png a blank Texture2D/Sprite. No file gives null.
+// length is the number in its name (else 1 s), .png a blank Texture2D/Sprite, .anim a legacy
+// AnimationClip from "length 1.5" and optional "frameRate 30", "wrapMode Loop" and
+// "event <time> <function> [arg]" lines. No file gives null.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -100,6 +102,8 @@ namespace UnityEngine
                     return new AudioClip { length = m.Success ? float.Parse(m.Value, System.Globalization.CultureInfo.InvariantCulture) : 1f };
                 case ".prefab":
                     return Prefab(stem, File.ReadAllLines(file));
+                case ".anim":
+                    return AnimationClip.Parse(File.ReadAllLines(file));
             }
             return null;
         }
