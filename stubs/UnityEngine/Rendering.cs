@@ -1,4 +1,5 @@
-// Stand-in for Unity's renderers and cameras: they keep their values; nothing is drawn.
+// Stand-in for Unity's renderers, cameras and screen: they keep their values; nothing is drawn. A
+// camera maps screen points to world points for the screen size the host sets.
 using System;
 
 namespace UnityEngine
@@ -17,5 +18,44 @@ namespace UnityEngine
     {
         public Sprite sprite { get; set; }
         public Color color { get; set; } = Color.white;
+    }
+
+    /// <summary>A camera looking along its local +Z: maps screen pixels to world points.</summary>
+    public sealed class Camera : Behaviour
+    {
+        public delegate void CameraCallback(Camera cam);
+
+        /// <summary>The first enabled camera tagged "MainCamera".</summary>
+        public static Camera main
+        {
+            get
+            {
+                foreach (Camera c in FindObjectsOfType<Camera>()) if (c.enabled && c.CompareTag("MainCamera")) return c;
+                return null;
+            }
+        }
+        public bool orthographic { get; set; }
+        public float orthographicSize { get; set; } = 5f;
+        public float fieldOfView { get; set; } = 60f;
+        /// <summary>The part of the screen the camera draws to, in screen fractions.</summary>
+        public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
+
+        /// <summary>position: screen pixels, z = distance in front of the camera.</summary>
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            float w = Screen.width * rect.width, h = Screen.height * rect.height;
+            float nx = (position.x - Screen.width * rect.x) / w * 2f - 1f;
+            float ny = (position.y - Screen.height * rect.y) / h * 2f - 1f;
+            float halfH = orthographic ? orthographicSize : position.z * (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2f);
+            Vector3 local = new Vector3(nx * halfH * w / h, ny * halfH, position.z);
+            return transform.position + transform.rotation * local;
+        }
+    }
+
+    public sealed class Screen
+    {
+        public static int width { get; private set; } = 1280;
+        public static int height { get; private set; } = 720;
+        public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; }
     }
 }
