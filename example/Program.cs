@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
 using LuaFramework;
@@ -63,6 +64,11 @@ namespace Example
                     break;
                 case "dispatch":
                     LuaHelper.GetEventManager().Dispatch(words[1], words.Skip(2).ToArray<object>());
+                    break;
+                case "lua":
+                    string chunk = Path.Combine(Path.GetTempPath(), "example-chunk.lua");
+                    File.WriteAllText(chunk, line.Substring(4));
+                    AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua).DoFile(chunk);
                     break;
                 case "listen":
                     string name = words[1];

@@ -29,11 +29,11 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            // The fallback is created on first use and kept in bbn, so every later call with a
+            // The fallback is created on first use and kept in stringGetter, so every later call with a
             // null func returns that same delegate instance.
-            if (bbn == null)
+            if (stringGetter == null)
             {
-                bbn = () =>
+                stringGetter = () =>
                 {
                     // Yields null, not an empty string, so a tween reading this getter gets a null
                     // text value.
@@ -41,7 +41,7 @@ public partial class DelegateFactory
                 };
             }
 
-            return bbn;
+            return stringGetter;
         }
 
         // Only flag picks the binding; when it is false, self is ignored even if a table was
@@ -82,22 +82,22 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Same scheme as the string getter, with the null-func fallback cached in bbo.
+    /// Same scheme as the string getter, with the null-func fallback cached in stringSetter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<string> DG_Tweening_Core_DOSetter_string(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bbo == null)
+            if (stringSetter == null)
             {
                 // The fallback discards the value passed to it, so setting through it changes
                 // nothing.
-                bbo = (string param0) =>
+                stringSetter = (string param0) =>
                 {
                 };
             }
 
-            return bbo;
+            return stringSetter;
         }
 
         if (!flag)
@@ -127,22 +127,22 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Vector2 getter factory; the shared null-func fallback lives in bbp.
+    /// Vector2 getter factory; the shared null-func fallback lives in vector2Getter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Vector2> DG_Tweening_Core_DOGetter_UnityEngine_Vector2(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bbp == null)
+            if (vector2Getter == null)
             {
-                bbp = () =>
+                vector2Getter = () =>
                 {
                     // new Vector2() is (0, 0), so the fallback always reads as the origin.
                     return new UnityEngine.Vector2();
                 };
             }
 
-            return bbp;
+            return vector2Getter;
         }
 
         if (!flag)
@@ -172,20 +172,20 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Vector2 setter factory; the shared no-op fallback lives in bbq.
+    /// Vector2 setter factory; the shared no-op fallback lives in vector2Setter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Vector2> DG_Tweening_Core_DOSetter_UnityEngine_Vector2(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bbq == null)
+            if (vector2Setter == null)
             {
-                bbq = (UnityEngine.Vector2 param0) =>
+                vector2Setter = (UnityEngine.Vector2 param0) =>
                 {
                 };
             }
 
-            return bbq;
+            return vector2Setter;
         }
 
         if (!flag)
@@ -215,22 +215,22 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Vector3 getter factory; the shared null-func fallback lives in bbr.
+    /// Vector3 getter factory; the shared null-func fallback lives in vector3Getter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Vector3> DG_Tweening_Core_DOGetter_UnityEngine_Vector3(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bbr == null)
+            if (vector3Getter == null)
             {
-                bbr = () =>
+                vector3Getter = () =>
                 {
                     // new Vector3() is (0, 0, 0).
                     return new UnityEngine.Vector3();
                 };
             }
 
-            return bbr;
+            return vector3Getter;
         }
 
         if (!flag)
@@ -260,20 +260,20 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Vector3 setter factory; the shared no-op fallback lives in bbs.
+    /// Vector3 setter factory; the shared no-op fallback lives in vector3Setter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Vector3> DG_Tweening_Core_DOSetter_UnityEngine_Vector3(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bbs == null)
+            if (vector3Setter == null)
             {
-                bbs = (UnityEngine.Vector3 param0) =>
+                vector3Setter = (UnityEngine.Vector3 param0) =>
                 {
                 };
             }
 
-            return bbs;
+            return vector3Setter;
         }
 
         if (!flag)
@@ -303,22 +303,22 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Vector4 getter factory; the shared null-func fallback lives in bbt.
+    /// Vector4 getter factory; the shared null-func fallback lives in vector4Getter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Vector4> DG_Tweening_Core_DOGetter_UnityEngine_Vector4(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bbt == null)
+            if (vector4Getter == null)
             {
-                bbt = () =>
+                vector4Getter = () =>
                 {
                     // new Vector4() is (0, 0, 0, 0).
                     return new UnityEngine.Vector4();
                 };
             }
 
-            return bbt;
+            return vector4Getter;
         }
 
         if (!flag)
@@ -348,20 +348,20 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Vector4 setter factory; the shared no-op fallback lives in bbu.
+    /// Vector4 setter factory; the shared no-op fallback lives in vector4Setter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Vector4> DG_Tweening_Core_DOSetter_UnityEngine_Vector4(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bbu == null)
+            if (vector4Setter == null)
             {
-                bbu = (UnityEngine.Vector4 param0) =>
+                vector4Setter = (UnityEngine.Vector4 param0) =>
                 {
                 };
             }
 
-            return bbu;
+            return vector4Setter;
         }
 
         if (!flag)
@@ -391,15 +391,15 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Quaternion getter factory; the shared null-func fallback lives in bbv.
+    /// Quaternion getter factory; the shared null-func fallback lives in quaternionGetter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Quaternion> DG_Tweening_Core_DOGetter_UnityEngine_Quaternion(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bbv == null)
+            if (quaternionGetter == null)
             {
-                bbv = () =>
+                quaternionGetter = () =>
                 {
                     // new Quaternion() has x = y = z = w = 0, which is not the identity rotation
                     // (0, 0, 0, 1).
@@ -407,7 +407,7 @@ public partial class DelegateFactory
                 };
             }
 
-            return bbv;
+            return quaternionGetter;
         }
 
         if (!flag)
@@ -437,20 +437,20 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Quaternion setter factory; the shared no-op fallback lives in bbw.
+    /// Quaternion setter factory; the shared no-op fallback lives in quaternionSetter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Quaternion> DG_Tweening_Core_DOSetter_UnityEngine_Quaternion(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bbw == null)
+            if (quaternionSetter == null)
             {
-                bbw = (UnityEngine.Quaternion param0) =>
+                quaternionSetter = (UnityEngine.Quaternion param0) =>
                 {
                 };
             }
 
-            return bbw;
+            return quaternionSetter;
         }
 
         if (!flag)
@@ -480,15 +480,15 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Color getter factory; the shared null-func fallback lives in bbx.
+    /// Color getter factory; the shared null-func fallback lives in colorGetter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Color> DG_Tweening_Core_DOGetter_UnityEngine_Color(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bbx == null)
+            if (colorGetter == null)
             {
-                bbx = () =>
+                colorGetter = () =>
                 {
                     // new Color() is (0, 0, 0, 0): black with zero alpha, so fully transparent
                     // rather than opaque black.
@@ -496,7 +496,7 @@ public partial class DelegateFactory
                 };
             }
 
-            return bbx;
+            return colorGetter;
         }
 
         if (!flag)
@@ -526,20 +526,20 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Color setter factory; the shared no-op fallback lives in bby.
+    /// Color setter factory; the shared no-op fallback lives in colorSetter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Color> DG_Tweening_Core_DOSetter_UnityEngine_Color(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bby == null)
+            if (colorSetter == null)
             {
-                bby = (UnityEngine.Color param0) =>
+                colorSetter = (UnityEngine.Color param0) =>
                 {
                 };
             }
 
-            return bby;
+            return colorSetter;
         }
 
         if (!flag)
@@ -569,22 +569,22 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Rect getter factory; the shared null-func fallback lives in bbz.
+    /// Rect getter factory; the shared null-func fallback lives in rectGetter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.Rect> DG_Tweening_Core_DOGetter_UnityEngine_Rect(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bbz == null)
+            if (rectGetter == null)
             {
-                bbz = () =>
+                rectGetter = () =>
                 {
                     // new Rect() has x, y, width and height all 0.
                     return new UnityEngine.Rect();
                 };
             }
 
-            return bbz;
+            return rectGetter;
         }
 
         if (!flag)
@@ -614,20 +614,20 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// Rect setter factory; the shared no-op fallback lives in bca.
+    /// Rect setter factory; the shared no-op fallback lives in rectSetter.
     /// </summary>
     public DG.Tweening.Core.DOSetter<UnityEngine.Rect> DG_Tweening_Core_DOSetter_UnityEngine_Rect(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bca == null)
+            if (rectSetter == null)
             {
-                bca = (UnityEngine.Rect param0) =>
+                rectSetter = (UnityEngine.Rect param0) =>
                 {
                 };
             }
 
-            return bca;
+            return rectSetter;
         }
 
         if (!flag)
@@ -657,15 +657,15 @@ public partial class DelegateFactory
     }
 
     /// <summary>
-    /// RectOffset getter factory; the shared null-func fallback lives in bcb.
+    /// RectOffset getter factory; the shared null-func fallback lives in rectOffsetGetter.
     /// </summary>
     public DG.Tweening.Core.DOGetter<UnityEngine.RectOffset> DG_Tweening_Core_DOGetter_UnityEngine_RectOffset(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
         if (func == null)
         {
-            if (bcb == null)
+            if (rectOffsetGetter == null)
             {
-                bcb = () =>
+                rectOffsetGetter = () =>
                 {
                     // RectOffset is a class, so unlike the struct getters above this fallback
                     // yields null instead of a zero-filled instance.
@@ -673,7 +673,7 @@ public partial class DelegateFactory
                 };
             }
 
-            return bcb;
+            return rectOffsetGetter;
         }
 
         if (!flag)

@@ -7,15 +7,15 @@ public partial class DelegateFactory {
 	/// </summary>
 	public DG.Tweening.Core.DOSetter<UnityEngine.RectOffset> DG_Tweening_Core_DOSetter_UnityEngine_RectOffset(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			// Built on first use and kept in bcc, so every request without a Lua function returns
+			// Built on first use and kept in rectOffsetSetter, so every request without a Lua function returns
 			// the same delegate instance. Equality tests and removals against it therefore match
 			// across calls.
-			if (bcc == null) {
-				bcc = (UnityEngine.RectOffset param0) => {
+			if (rectOffsetSetter == null) {
+				rectOffsetSetter = (UnityEngine.RectOffset param0) => {
 					return;
 				};
 			}
-			return bcc;
+			return rectOffsetSetter;
 		}
 		else if (!flag) {
 			DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event target = new DelegateFactory.DG_Tweening_Core_DOSetter_UnityEngine_RectOffset_Event(func);
@@ -51,16 +51,16 @@ public partial class DelegateFactory {
 	}
 	/// <summary>
 	/// Turns a Lua function into a DOTween callback with no arguments. A null func gives the shared
-	/// empty callback cached in bcd.
+	/// empty callback cached in tweenCallback.
 	/// </summary>
 	public DG.Tweening.TweenCallback DG_Tweening_TweenCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bcd == null) {
-				bcd = () => {
+			if (tweenCallback == null) {
+				tweenCallback = () => {
 					return;
 				};
 			}
-			return bcd;
+			return tweenCallback;
 		}
 		else if (!flag) {
 			// Same plain binding as for the setter. With flag false, self is dropped.
@@ -88,17 +88,17 @@ public partial class DelegateFactory {
 		LuaInterface.ToLua.Push(L, (Delegate)o);
 	}
 	/// <summary>
-	/// Turns a Lua function into a DOTween callback taking one int. The empty version cached in bce
+	/// Turns a Lua function into a DOTween callback taking one int. The empty version cached in tweenCallbackInt
 	/// ignores the value.
 	/// </summary>
 	public DG.Tweening.TweenCallback<int> DG_Tweening_TweenCallback_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bce == null) {
-				bce = (Int32 param0) => {
+			if (tweenCallbackInt == null) {
+				tweenCallbackInt = (Int32 param0) => {
 					return;
 				};
 			}
-			return bce;
+			return tweenCallbackInt;
 		}
 		else if (!flag) {
 			DelegateFactory.DG_Tweening_TweenCallback_int_Event target = new DelegateFactory.DG_Tweening_TweenCallback_int_Event(func);
@@ -127,16 +127,16 @@ public partial class DelegateFactory {
 	}
 	/// <summary>
 	/// Turns a Lua function into a RectTransform driven-properties callback. The empty version
-	/// cached in bcf does nothing for any transform.
+	/// cached in reapplyDrivenProperties does nothing for any transform.
 	/// </summary>
 	public UnityEngine.RectTransform.ReapplyDrivenProperties UnityEngine_RectTransform_ReapplyDrivenProperties(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bcf == null) {
-				bcf = (UnityEngine.RectTransform param0) => {
+			if (reapplyDrivenProperties == null) {
+				reapplyDrivenProperties = (UnityEngine.RectTransform param0) => {
 					return;
 				};
 			}
-			return bcf;
+			return reapplyDrivenProperties;
 		}
 		else if (!flag) {
 			DelegateFactory.UnityEngine_RectTransform_ReapplyDrivenProperties_Event target = new DelegateFactory.UnityEngine_RectTransform_ReapplyDrivenProperties_Event(func);
@@ -162,17 +162,17 @@ public partial class DelegateFactory {
 		LuaInterface.ToLua.Push(L, (Delegate)o);
 	}
 	/// <summary>
-	/// Turns a Lua function into a camera callback. The empty version cached in bcg ignores the
+	/// Turns a Lua function into a camera callback. The empty version cached in cameraCallback ignores the
 	/// camera.
 	/// </summary>
 	public UnityEngine.Camera.CameraCallback UnityEngine_Camera_CameraCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bcg == null) {
-				bcg = (UnityEngine.Camera param0) => {
+			if (cameraCallback == null) {
+				cameraCallback = (UnityEngine.Camera param0) => {
 					return;
 				};
 			}
-			return bcg;
+			return cameraCallback;
 		}
 		else if (!flag) {
 			DelegateFactory.UnityEngine_Camera_CameraCallback_Event target = new DelegateFactory.UnityEngine_Camera_CameraCallback_Event(func);
@@ -201,14 +201,14 @@ public partial class DelegateFactory {
 	/// </summary>
 	public System.Reflection.MemberFilter System_Reflection_MemberFilter(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bch == null) {
+			if (memberFilter == null) {
 				// The empty filter always returns false, so a reflection search that uses it
 				// matches no member.
-				bch = (System.Reflection.MemberInfo param0, System.Object param1) => {
+				memberFilter = (System.Reflection.MemberInfo param0, System.Object param1) => {
 					return default(Boolean);
 				};
 			}
-			return bch;
+			return memberFilter;
 		}
 		else if (!flag) {
 			DelegateFactory.System_Reflection_MemberFilter_Event target = new DelegateFactory.System_Reflection_MemberFilter_Event(func);
@@ -239,14 +239,14 @@ public partial class DelegateFactory {
 	/// </summary>
 	public System.Reflection.TypeFilter System_Reflection_TypeFilter(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bci == null) {
+			if (typeFilter == null) {
 				// The empty filter always returns false, so a type search that uses it accepts no
 				// type.
-				bci = (Type param0, System.Object param1) => {
+				typeFilter = (Type param0, System.Object param1) => {
 					return default(Boolean);
 				};
 			}
-			return bci;
+			return typeFilter;
 		}
 		else if (!flag) {
 			DelegateFactory.System_Reflection_TypeFilter_Event target = new DelegateFactory.System_Reflection_TypeFilter_Event(func);
@@ -271,16 +271,16 @@ public partial class DelegateFactory {
 	}
 	/// <summary>
 	/// Turns a Lua function into a low-memory callback with no arguments. The empty version cached
-	/// in bcj does nothing.
+	/// in lowMemoryCallback does nothing.
 	/// </summary>
 	public UnityEngine.Application.LowMemoryCallback UnityEngine_Application_LowMemoryCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bcj == null) {
-				bcj = () => {
+			if (lowMemoryCallback == null) {
+				lowMemoryCallback = () => {
 					return;
 				};
 			}
-			return bcj;
+			return lowMemoryCallback;
 		}
 		else if (!flag) {
 			DelegateFactory.UnityEngine_Application_LowMemoryCallback_Event target = new DelegateFactory.UnityEngine_Application_LowMemoryCallback_Event(func);
@@ -305,16 +305,16 @@ public partial class DelegateFactory {
 	}
 	/// <summary>
 	/// Turns a Lua function into an advertising identifier callback taking two strings and a bool.
-	/// The empty version cached in bck discards all three.
+	/// The empty version cached in advertisingIdentifierCallback discards all three.
 	/// </summary>
 	public UnityEngine.Application.AdvertisingIdentifierCallback UnityEngine_Application_AdvertisingIdentifierCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bck == null) {
-				bck = (String param0, Boolean param1, String param2) => {
+			if (advertisingIdentifierCallback == null) {
+				advertisingIdentifierCallback = (String param0, Boolean param1, String param2) => {
 					return;
 				};
 			}
-			return bck;
+			return advertisingIdentifierCallback;
 		}
 		else if (!flag) {
 			DelegateFactory.UnityEngine_Application_AdvertisingIdentifierCallback_Event target = new DelegateFactory.UnityEngine_Application_AdvertisingIdentifierCallback_Event(func);
@@ -339,16 +339,16 @@ public partial class DelegateFactory {
 	}
 	/// <summary>
 	/// Turns a Lua function into a log callback taking message, stack text and log type. The empty
-	/// version cached in bcl drops every entry.
+	/// version cached in logCallback drops every entry.
 	/// </summary>
 	public UnityEngine.Application.LogCallback UnityEngine_Application_LogCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bcl == null) {
-				bcl = (String param0, String param1, UnityEngine.LogType param2) => {
+			if (logCallback == null) {
+				logCallback = (String param0, String param1, UnityEngine.LogType param2) => {
 					return;
 				};
 			}
-			return bcl;
+			return logCallback;
 		}
 		else if (!flag) {
 			DelegateFactory.UnityEngine_Application_LogCallback_Event target = new DelegateFactory.UnityEngine_Application_LogCallback_Event(func);
@@ -378,14 +378,14 @@ public partial class DelegateFactory {
 	/// </summary>
 	public UnityEngine.AudioClip.PCMReaderCallback UnityEngine_AudioClip_PCMReaderCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bcm == null) {
+			if (pcmReaderCallback == null) {
 				// The empty reader never writes to the sample array, so it stays exactly as it was
 				// passed in.
-				bcm = (Single[] param0) => {
+				pcmReaderCallback = (Single[] param0) => {
 					return;
 				};
 			}
-			return bcm;
+			return pcmReaderCallback;
 		}
 		else if (!flag) {
 			DelegateFactory.UnityEngine_AudioClip_PCMReaderCallback_Event target = new DelegateFactory.UnityEngine_AudioClip_PCMReaderCallback_Event(func);
@@ -415,12 +415,12 @@ public partial class DelegateFactory {
 	/// </summary>
 	public UnityEngine.AudioClip.PCMSetPositionCallback UnityEngine_AudioClip_PCMSetPositionCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bcn == null) {
-				bcn = (Int32 param0) => {
+			if (pcmSetPositionCallback == null) {
+				pcmSetPositionCallback = (Int32 param0) => {
 					return;
 				};
 			}
-			return bcn;
+			return pcmSetPositionCallback;
 		}
 		else if (!flag) {
 			DelegateFactory.UnityEngine_AudioClip_PCMSetPositionCallback_Event target = new DelegateFactory.UnityEngine_AudioClip_PCMSetPositionCallback_Event(func);
@@ -444,17 +444,17 @@ public partial class DelegateFactory {
 		LuaInterface.ToLua.Push(L, (Delegate)o);
 	}
 	/// <summary>
-	/// Turns a Lua function into an action on an AsyncOperation. The empty version cached in bco
+	/// Turns a Lua function into an action on an AsyncOperation. The empty version cached in asyncOperationAction
 	/// ignores the operation.
 	/// </summary>
 	public System.Action<UnityEngine.AsyncOperation> System_Action_UnityEngine_AsyncOperation(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bco == null) {
-				bco = (UnityEngine.AsyncOperation param0) => {
+			if (asyncOperationAction == null) {
+				asyncOperationAction = (UnityEngine.AsyncOperation param0) => {
 					return;
 				};
 			}
-			return bco;
+			return asyncOperationAction;
 		}
 		else if (!flag) {
 			DelegateFactory.System_Action_UnityEngine_AsyncOperation_Event target = new DelegateFactory.System_Action_UnityEngine_AsyncOperation_Event(func);
@@ -479,16 +479,16 @@ public partial class DelegateFactory {
 	}
 	/// <summary>
 	/// Turns a Lua function into a UnityAction taking a scene and its load mode. The empty version
-	/// cached in bcp ignores both.
+	/// cached in sceneLoadedAction ignores both.
 	/// </summary>
 	public UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.LoadSceneMode> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bcp == null) {
-				bcp = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.LoadSceneMode param1) => {
+			if (sceneLoadedAction == null) {
+				sceneLoadedAction = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.LoadSceneMode param1) => {
 					return;
 				};
 			}
-			return bcp;
+			return sceneLoadedAction;
 		}
 		else if (!flag) {
 			DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event target = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_LoadSceneMode_Event(func);
@@ -517,16 +517,16 @@ public partial class DelegateFactory {
 	}
 	/// <summary>
 	/// Turns a Lua function into a UnityAction taking one scene. The empty version is cached in
-	/// bcq.
+	/// sceneAction.
 	/// </summary>
 	public UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bcq == null) {
-				bcq = (UnityEngine.SceneManagement.Scene param0) => {
+			if (sceneAction == null) {
+				sceneAction = (UnityEngine.SceneManagement.Scene param0) => {
 					return;
 				};
 			}
-			return bcq;
+			return sceneAction;
 		}
 		else if (!flag) {
 			DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event target = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_Event(func);
@@ -550,17 +550,17 @@ public partial class DelegateFactory {
 		LuaInterface.ToLua.Push(L, (Delegate)o);
 	}
 	/// <summary>
-	/// Turns a Lua function into a UnityAction taking two scenes. The empty version cached in bcr
+	/// Turns a Lua function into a UnityAction taking two scenes. The empty version cached in activeSceneChangedAction
 	/// ignores both.
 	/// </summary>
 	public UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, UnityEngine.SceneManagement.Scene> UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag) {
 		if (func == null) {
-			if (bcr == null) {
-				bcr = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1) => {
+			if (activeSceneChangedAction == null) {
+				activeSceneChangedAction = (UnityEngine.SceneManagement.Scene param0, UnityEngine.SceneManagement.Scene param1) => {
 					return;
 				};
 			}
-			return bcr;
+			return activeSceneChangedAction;
 		}
 		else if (!flag) {
 			DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event target = new DelegateFactory.UnityEngine_Events_UnityAction_UnityEngine_SceneManagement_Scene_UnityEngine_SceneManagement_Scene_Event(func);

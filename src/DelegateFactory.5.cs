@@ -14,16 +14,16 @@ public partial class DelegateFactory
         {
             // The fallback is made on the first null request and stored in the field. Every later
             // null request returns that same instance.
-            if (bcs == null)
+            if (plotPlayDelegate == null)
             {
                 // Ignores its string argument. The parameter list has to match PlayDeleagte
                 // exactly for the lambda to convert to it.
-                bcs = (string param0) =>
+                plotPlayDelegate = (string param0) =>
                     {
                     };
             }
             
-            return bcs;
+            return plotPlayDelegate;
         }
         else
         {
@@ -77,16 +77,16 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bct == null)
+            if (plotPlayDelegate2 == null)
             {
                 // Each delegate type keeps its own cached fallback, because a lambda converts to
                 // one delegate type only. This one takes a bool and an int.
-                bct = (bool param0, int param1) =>
+                plotPlayDelegate2 = (bool param0, int param1) =>
                     {
                     };
             }
             
-            return bct;
+            return plotPlayDelegate2;
         }
         else
         {
@@ -124,15 +124,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bcu == null)
+            if (plotPlayDelegate3 == null)
             {
                 // Discards a string and a bool.
-                bcu = (string param0, bool param1) =>
+                plotPlayDelegate3 = (string param0, bool param1) =>
                     {
                     };
             }
             
-            return bcu;
+            return plotPlayDelegate3;
         }
         else
         {
@@ -171,14 +171,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bcv == null)
+            if (plotClearDelegate == null)
             {
-                bcv = (UnityEngine.Object param0) =>
+                plotClearDelegate = (UnityEngine.Object param0) =>
                     {
                     };
             }
             
-            return bcv;
+            return plotClearDelegate;
         }
         else
         {
@@ -217,14 +217,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bcw == null)
+            if (equipmentTimeLineEvent == null)
             {
-                bcw = (int param0, bool param1) =>
+                equipmentTimeLineEvent = (int param0, bool param1) =>
                     {
                     };
             }
             
-            return bcw;
+            return equipmentTimeLineEvent;
         }
         else
         {
@@ -263,15 +263,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bcx == null)
+            if (willRenderCanvases == null)
             {
                 // The delegate takes no arguments, so the empty lambda is the entire fallback.
-                bcx = () =>
+                willRenderCanvases = () =>
                     {
                     };
             }
             
-            return bcx;
+            return willRenderCanvases;
         }
         else
         {
@@ -310,9 +310,9 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bcy == null)
+            if (validateInput == null)
             {
-                bcy = (string param0, int param1, char param2) =>
+                validateInput = (string param0, int param1, char param2) =>
                     {
                         // Returns '\0' for every character. Unity's InputField does not append a
                         // character when validation returns '\0', so this fallback rejects all
@@ -321,7 +321,7 @@ public partial class DelegateFactory
                     };
             }
             
-            return bcy;
+            return validateInput;
         }
         else
         {
@@ -364,16 +364,16 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bcz == null)
+            if (unityActionString == null)
             {
                 // Discards the string. This instance is never the same object as the
                 // Action<string> or PlayDeleagte fallbacks.
-                bcz = (string param0) =>
+                unityActionString = (string param0) =>
                     {
                     };
             }
             
-            return bcz;
+            return unityActionString;
         }
         else
         {
@@ -412,15 +412,15 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bda == null)
+            if (cellEvent == null)
             {
                 // All three arguments are ignored, so a null cell or payload does nothing.
-                bda = (F.UITableView param0, F.UITableViewCell param1, object param2) =>
+                cellEvent = (F.UITableView param0, F.UITableViewCell param1, object param2) =>
                     {
                     };
             }
             
-            return bda;
+            return cellEvent;
         }
         else
         {
@@ -459,14 +459,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bdb == null)
+            if (cellTouchEvent == null)
             {
-                bdb = (F.UITableView param0, F.UITableViewCell param1, UnityEngine.GameObject param2, object param3) =>
+                cellTouchEvent = (F.UITableView param0, F.UITableViewCell param1, UnityEngine.GameObject param2, object param3) =>
                     {
                     };
             }
             
-            return bdb;
+            return cellTouchEvent;
         }
         else
         {
@@ -504,14 +504,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bdc == null)
+            if (dataEvent == null)
             {
-                bdc = (F.UITableView param0, object param1) =>
+                dataEvent = (F.UITableView param0, object param1) =>
                     {
                     };
             }
             
-            return bdc;
+            return dataEvent;
         }
         else
         {
@@ -549,14 +549,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bdd == null)
+            if (selectionChanged == null)
             {
-                bdd = (F.UITableView param0) =>
+                selectionChanged = (F.UITableView param0) =>
                     {
                     };
             }
             
-            return bdd;
+            return selectionChanged;
         }
         else
         {
@@ -594,14 +594,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bde == null)
+            if (snapCompleted == null)
             {
-                bde = (F.UITableView param0, int param1) =>
+                snapCompleted = (F.UITableView param0, int param1) =>
                     {
                     };
             }
             
-            return bde;
+            return snapCompleted;
         }
         else
         {
@@ -639,14 +639,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bdf == null)
+            if (scrollerValueChanged == null)
             {
-                bdf = (float param0) =>
+                scrollerValueChanged = (float param0) =>
                     {
                     };
             }
             
-            return bdf;
+            return scrollerValueChanged;
         }
         else
         {
@@ -685,14 +685,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bdg == null)
+            if (buildingsAnimObjectDelegate == null)
             {
-                bdg = (object param0) =>
+                buildingsAnimObjectDelegate = (object param0) =>
                     {
                     };
             }
             
-            return bdg;
+            return buildingsAnimObjectDelegate;
         }
         else
         {
@@ -731,14 +731,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bdh == null)
+            if (downloadHandlerAction == null)
             {
-                bdh = (UnityEngine.Networking.DownloadHandler param0) =>
+                downloadHandlerAction = (UnityEngine.Networking.DownloadHandler param0) =>
                     {
                     };
             }
             
-            return bdh;
+            return downloadHandlerAction;
         }
         else
         {
@@ -781,14 +781,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bdi == null)
+            if (notiDataAction == null)
             {
-                bdi = (NotiData param0) =>
+                notiDataAction = (NotiData param0) =>
                     {
                     };
             }
             
-            return bdi;
+            return notiDataAction;
         }
         else
         {
@@ -827,14 +827,14 @@ public partial class DelegateFactory
     {
         if (func == null)
         {
-            if (bdj == null)
+            if (stringAction == null)
             {
-                bdj = (string param0) =>
+                stringAction = (string param0) =>
                     {
                     };
             }
             
-            return bdj;
+            return stringAction;
         }
         else
         {

@@ -11,6 +11,9 @@ public class StartUpCommand : ControllerCommand
     {
         if (!Util.CheckEnvironment()) return;
 
+        AppFacade.Instance.RegisterCommand(NotiConst.DISPATCH_MESSAGE, typeof(SocketCommand));
+
+        AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
         AppFacade.Instance.AddManager<EventManager>(ManagerName.Event);
         GameLoading.init();
         AppFacade.Instance.AddManager<GameManager>(ManagerName.Game);

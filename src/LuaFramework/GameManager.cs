@@ -12,7 +12,11 @@ namespace LuaFramework {
             OnInitialize();
         }
 
+        /// <summary>
+        /// Starts Lua.
+        /// </summary>
         protected virtual void OnInitialize() {
+            LuaManager.InitStart();
             initialize = true;
         }
     }

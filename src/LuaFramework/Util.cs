@@ -10,6 +10,15 @@ namespace LuaFramework {
         }
 
         /// <summary>
+        /// Runs the Lua function module.func with the arguments and returns its results.
+        /// </summary>
+        public static object[] CallMethod(string module, string func, params object[] args) {
+            LuaManager luaMgr = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
+            if (luaMgr == null) return null;
+            return luaMgr.CallFunction(module + "." + func, args);
+        }
+
+        /// <summary>
         /// Whether the game may start; a built player always has what it needs.
         /// </summary>
         public static bool CheckEnvironment() {

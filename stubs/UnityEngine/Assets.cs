@@ -3,10 +3,12 @@
 // type names listed one a line (a SpriteRenderer gets a blank Sprite), .wav a blank AudioClip whose
 // length is the number in its name (else 1 s), .png a blank Texture2D/Sprite, .anim a legacy
 // AnimationClip from "length 1.5" and optional "frameRate 30", "wrapMode Loop" and
-// "event <time> <function> [arg]" lines. No file gives null.
+// "event <time> <function> [arg]" lines. No file gives null. An AssetBundle is a zip archive of
+// such placeholder files.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -61,12 +63,93 @@ namespace UnityEngine
         public Material(Material source) { if (source != null) { color = source.color; name = source.name; } }
     }
 
+    public class ResourceRequest : AsyncOperation
+    {
+        public Object asset { get; internal set; }
+    }
+
+    public class AssetBundleCreateRequest : AsyncOperation
+    {
+        public AssetBundle assetBundle { get; internal set; }
+    }
+
+    public class AssetBundleRequest : AsyncOperation
+    {
+        public Object asset { get; internal set; }
+    }
+
+    /// <summary>A bundle: a zip archive whose entries are placeholder asset files.</summary>
+    public class AssetBundle : Object
+    {
+        static readonly List<AssetBundle> s_Loaded = new List<AssetBundle>();
+        readonly Dictionary<string, byte[]> m_Entries = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
+
+        static AssetBundle Open(Stream stream, string bundleName)
+        {
+            AssetBundle bundle = new AssetBundle { name = bundleName };
+            using (ZipArchive zip = new ZipArchive(stream, ZipArchiveMode.Read))
+                foreach (ZipArchiveEntry e in zip.Entries)
+                {
+                    if (e.FullName.EndsWith("/")) continue;
+                    using (MemoryStream ms = new MemoryStream()) { e.Open().CopyTo(ms); bundle.m_Entries[e.FullName] = ms.ToArray(); }
+                }
+            s_Loaded.Add(bundle);
+            return bundle;
+        }
+
+        static AssetBundleCreateRequest Later(Func<AssetBundle> open)
+        {
+            AssetBundleCreateRequest request = new AssetBundleCreateRequest();
+            Engine.RunOnMainThread(() =>
+            {
+                try { request.assetBundle = open(); }
+                catch (Exception e) when (e is IOException || e is InvalidDataException) { Debug.LogError("AssetBundle: " + e.Message); }
+                request.Finish();
+            });
+            return request;
+        }
+
+        public static AssetBundle LoadFromFile(string path) { return Open(File.OpenRead(path), Path.GetFileName(path)); }
+        public static AssetBundleCreateRequest LoadFromFileAsync(string path) { return Later(() => LoadFromFile(path)); }
+        public static AssetBundle LoadFromMemory(byte[] binary) { return Open(new MemoryStream(binary), ""); }
+        public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary) { return Later(() => LoadFromMemory(binary)); }
+        public static IEnumerable<AssetBundle> GetAllLoadedAssetBundles() { return s_Loaded.ToArray(); }
+        public static void UnloadAllAssetBundles(bool unloadAllObjects) { s_Loaded.Clear(); }
+        public void Unload(bool unloadAllLoadedObjects) { s_Loaded.Remove(this); }
+
+        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
+        public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
+        public Object LoadAsset(string name, Type type)
+        {
+            foreach (KeyValuePair<string, byte[]> e in m_Entries)
+            {
+                string stem = Path.GetFileNameWithoutExtension(e.Key);
+                if (!string.Equals(stem, name, StringComparison.OrdinalIgnoreCase) && !string.Equals(e.Key, name, StringComparison.OrdinalIgnoreCase)) continue;
+                byte[] data = e.Value;
+                Object asset = Resources.Make(e.Key, stem, type, () => data);
+                if (asset == null || !type.IsInstanceOfType(asset)) continue;
+                asset.name = stem;
+                return asset;
+            }
+            return null;
+        }
+        public AssetBundleRequest LoadAssetAsync(string name) { return LoadAssetAsync(name, typeof(Object)); }
+        public AssetBundleRequest LoadAssetAsync(string name, Type type)
+        {
+            AssetBundleRequest request = new AssetBundleRequest();
+            Engine.RunOnMainThread(() => { request.asset = LoadAsset(name, type); request.Finish(); });
+            return request;
+        }
+
+        internal static void Reset() { s_Loaded.Clear(); }
+    }
+
     public sealed class Resources
     {
         static readonly Dictionary<string, Object> s_Cache = new Dictionary<string, Object>();
         static string Root { get { return Path.Combine(Application.dataPath, "Resources"); } }
 
-        internal static void Reset() { s_Cache.Clear(); }
+        internal static void Reset() { s_Cache.Clear(); AssetBundle.Reset(); }
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
@@ -80,6 +163,7 @@ namespace UnityEngine
                 string key = file + "|" + type.FullName;
                 if (s_Cache.TryGetValue(key, out Object cached) && cached) return cached;
                 Object asset = Make(file, stem, type);
+                if (asset is GameObject go && typeof(Component).IsAssignableFrom(type)) asset = go.GetComponent(type);
                 if (asset == null || !type.IsInstanceOfType(asset)) continue;
                 asset.name = stem;
                 return s_Cache[key] = asset;
@@ -87,12 +171,22 @@ namespace UnityEngine
             return null;
         }
 
-        static Object Make(string file, string stem, Type type)
+        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
+        public static ResourceRequest LoadAsync(string path, Type type)
+        {
+            ResourceRequest request = new ResourceRequest();
+            Engine.RunOnMainThread(() => { request.asset = Load(path, type); request.Finish(); });
+            return request;
+        }
+
+        static Object Make(string file, string stem, Type type) { return Make(file, stem, type, () => File.ReadAllBytes(file)); }
+
+        internal static Object Make(string file, string stem, Type type, Func<byte[]> read)
         {
             switch (Path.GetExtension(file).ToLowerInvariant())
             {
                 case ".txt": case ".bytes": case ".json": case ".lua":
-                    return new TextAsset(File.ReadAllBytes(file));
+                    return new TextAsset(read());
                 case ".png": case ".jpg":
                     Texture2D tex = new Texture2D(2, 2) { name = stem };
                     if (type == typeof(Sprite)) return Sprite.Create(tex, new Rect(0, 0, 2, 2), new Vector2(0.5f, 0.5f));
@@ -101,9 +195,9 @@ namespace UnityEngine
                     Match m = Regex.Match(stem, @"(\d+(\.\d+)?)");
                     return new AudioClip { length = m.Success ? float.Parse(m.Value, System.Globalization.CultureInfo.InvariantCulture) : 1f };
                 case ".prefab":
-                    return Prefab(stem, File.ReadAllLines(file));
+                    return Prefab(stem, Encoding.UTF8.GetString(read()).Split('\n'));
                 case ".anim":
-                    return AnimationClip.Parse(File.ReadAllLines(file));
+                    return AnimationClip.Parse(Encoding.UTF8.GetString(read()).Split('\n'));
             }
             return null;
         }

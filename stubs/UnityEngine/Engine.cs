@@ -22,9 +22,10 @@ namespace UnityEngine
         public static int frameCount { get; private set; }
 
         /// <summary>Stand-ins that run with the frame loop (tweens, players, transfers) hook in
-        /// here: Ticked runs each frame after Update, before coroutines and LateUpdate;
-        /// Resetting runs in Reset.</summary>
+        /// here: Physics runs each frame after FixedUpdate; Ticked after Update, before coroutines
+        /// and LateUpdate; Resetting runs in Reset.</summary>
         internal static event Action Ticked;
+        internal static event Action Physics;
         internal static event Action Resetting;
 
         /// <summary>Runs n frames.</summary>
@@ -70,6 +71,7 @@ namespace UnityEngine
             Coroutines.Clear();
             lock (s_Lock) s_MainThread.Clear();
             frameCount = 0;
+            lock (Debug.Messages) Debug.Messages.Clear();
             Time.Reset();
             SceneManagement.SceneManager.Reset();
             Resources.Reset();
@@ -94,6 +96,7 @@ namespace UnityEngine
                 Message(b, "Start");
             }
             foreach (Behaviour b in Running()) if (b.m_Started && Live(b)) Message(b, "FixedUpdate");
+            if (Physics != null) Guard(Physics);
             foreach (Behaviour b in Running()) if (b.m_Started && Live(b)) Message(b, "Update");
             if (Ticked != null) Guard(Ticked);
             ResumeCoroutines(false);

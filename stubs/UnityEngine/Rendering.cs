@@ -14,6 +14,20 @@ namespace UnityEngine
         public int sortingOrder { get; set; }
     }
 
+    public sealed class Mesh : Object { }
+
+    /// <summary>The pointer as the host delivers it.</summary>
+    public sealed class Input
+    {
+        public static Vector3 mousePosition { get; set; }
+        internal static int s_DownFrame = -1;
+        /// <summary>Host side: the button went down this frame.</summary>
+        public static void PressMouseButton() { s_DownFrame = Engine.frameCount + 1; }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && s_DownFrame == Engine.frameCount; }
+    }
+
+    public class SkinnedMeshRenderer : Renderer { }
+
     public sealed class SpriteRenderer : Renderer
     {
         public Sprite sprite { get; set; }
@@ -54,8 +68,8 @@ namespace UnityEngine
 
     public sealed class Screen
     {
-        public static int width { get; private set; } = 1280;
-        public static int height { get; private set; } = 720;
+        public static int width { get; private set; } = 1080;
+        public static int height { get; private set; } = 1920;
         public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; }
     }
 }

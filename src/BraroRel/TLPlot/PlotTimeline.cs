@@ -341,7 +341,7 @@ namespace BraroRel.TLPlot
                         GameObject obj = null;
                         i = getKeyIndex(item.streamName);
                         if (i == -1) continue;
-                        string fileName = Path.GetFileName(_objPaths[i]);
+                        string fileName = System.IO.Path.GetFileName(_objPaths[i]);
 
                         //获取装备
                         if (_equipStreamName == item.streamName)

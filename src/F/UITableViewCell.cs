@@ -1,0 +1,7 @@
+namespace F {
+    /// <summary>
+    /// One cell of a UITableView.
+    /// </summary>
+    public class UITableViewCell : UITableViewCellTrigger {
+    }
+}

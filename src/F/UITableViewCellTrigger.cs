@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace F {
+    /// <summary>
+    /// Base of a table view's cells.
+    /// </summary>
+    public class UITableViewCellTrigger : MonoBehaviour {
+    }
+}

@@ -1,0 +1,43 @@
+using LuaInterface;
+
+/// <summary>
+/// Registers every bound C# class into Lua, each in the module table of its namespace.
+/// </summary>
+public static class LuaBinder
+{
+    public static void Bind(LuaState L)
+    {
+        L.BeginModule(null);
+        FileUtilWrap.Register(L);
+        AILerpWrap.Register(L);
+        LocalNotificationWrap.Register(L);
+        RoleInteractiveDataWrap.Register(L);
+        L.BeginModule("RoleInteractiveData");
+        RoleInteractiveData_InteractiveDataWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("LuaFramework");
+        LuaFramework_AppConstWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("UnityEngine");
+        UnityEngine_RectIntWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("TMPro");
+        TMPro_TMP_TextWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("F");
+        F_UStringWrap.Register(L);
+        L.BeginModule("view");
+        F_view_UIComponentCollectionWrap.Register(L);
+        L.EndModule();
+        L.EndModule();
+        L.BeginModule("HedgehogTeam");
+        L.BeginModule("EasyTouch");
+        HedgehogTeam_EasyTouch_GestureWrap.Register(L);
+        L.EndModule();
+        L.EndModule();
+        L.BeginModule("BraroRel");
+        BraroRel_BraroRelMainWrap.Register(L);
+        L.EndModule();
+        L.EndModule();
+    }
+}
