@@ -31,6 +31,8 @@ namespace Example
                 return 2;
             }
             Application.logMessageReceived += (text, stack, type) => Console.WriteLine("[" + type + "] " + text);
+            using GameServer.StandInServer server = Server.Start();
+            Console.WriteLine("game server stand-in at " + server.BaseUrl);
             Starts[start]();
             Engine.Step(1);
             string line;

@@ -16,6 +16,10 @@ public class StartUpCommand : ControllerCommand
         AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
         AppFacade.Instance.AddManager<EventManager>(ManagerName.Event);
         GameLoading.init();
+        AppFacade.Instance.AddManager<DataManager>(ManagerName.Data);
+        AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
+        AppFacade.Instance.AddManager<WebClientManager>(ManagerName.webclient);
+        AppFacade.Instance.AddManager<DataCountRequest>(ManagerName.DCR);
         AppFacade.Instance.AddManager<GameManager>(ManagerName.Game);
     }
 }

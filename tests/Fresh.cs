@@ -24,6 +24,11 @@ namespace Tests
             Environment.SetEnvironmentVariable("UNITY_PREFS_DIR", PrefsDir);
             typeof(AppFacade).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             GameManager.initialize = false;
+            AppConst.serverConfigUrl = new string[0];
+            typeof(AppConst).GetField("webServerUrl", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "");
+            typeof(AppConst).GetField("dataCountUrl", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "");
+            typeof(Network.HttpClient).GetField("currentHttpClient", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(CommunicationManager).GetField("SceneUpdate", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             AndroidDevice.UnityPlayer.currentActivity = new AndroidDevice.Activity();
             Engine.Reset();
         }
@@ -35,7 +40,21 @@ namespace Tests
                 LuaHelper.GetEventManager().addListener(name, a => Events.Add(name + "(" + string.Join(",", a) + ")"));
         }
 
-        public void Dispose()
+        /// <summary>Runs frames until the condition holds or the real-time limit passes (for work
+        /// that goes over the wire).</summary>
+        protected static bool WaitFor(System.Func<bool> condition, double seconds = 10)
+        {
+            System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (sw.Elapsed.TotalSeconds > seconds) return false;
+                Engine.Step(1);
+                System.Threading.Thread.Sleep(1);
+            }
+            return true;
+        }
+
+        public virtual void Dispose()
         {
             Engine.Reset();
             if (Directory.Exists(PrefsDir)) Directory.Delete(PrefsDir, true);

@@ -8,5 +8,13 @@ namespace LuaFramework {
         public static EventManager GetEventManager() {
             return AppFacade.Instance.GetManager<EventManager>(ManagerName.Event);
         }
+
+        public static NetworkManager GetNetManager() {
+            return AppFacade.Instance.GetManager<NetworkManager>(ManagerName.Network);
+        }
+
+        public static DataManager GetDataManager() {
+            return AppFacade.Instance.GetManager<DataManager>(ManagerName.Data);
+        }
     }
 }

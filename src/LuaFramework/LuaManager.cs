@@ -22,10 +22,16 @@ namespace LuaFramework {
 
         /// <summary>
         /// Calls the global function named funcName ("Module.func") and returns its results, or
-        /// null when there is no such function.
+        /// null when there is no such function. A module not loaded yet is first required by its
+        /// name.
         /// </summary>
         public object[] CallFunction(string funcName, params object[] args) {
             LuaFunction func = lua.GetFunction(funcName);
+            int dot = funcName.LastIndexOf('.');
+            if (func == null && dot > 0 && lua.GetTable(funcName.Substring(0, dot)) == null) {
+                lua.Require(funcName.Substring(0, dot));
+                func = lua.GetFunction(funcName);
+            }
             if (func != null) {
                 return func.LazyCall(args);
             }

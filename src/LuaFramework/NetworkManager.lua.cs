@@ -178,6 +178,7 @@ namespace LuaFramework
                 while (mEvents.Count > 0)
                 {
                     KeyValuePair<int, ByteBuffer> _event = mEvents.Dequeue();
+                    AppFacade.Instance.SendMessageCommand(NotiConst.DISPATCH_MESSAGE, _event);
                 }
             }
         }
@@ -216,8 +217,9 @@ namespace LuaFramework
         public void SendMessage(byte[] bytes, System.Action<byte[]> callBack)
         {
             messageCallBack = callBack;
-            HTTPRequest request = new HTTPRequest(new Uri("http://192.168.2.170:8200"), this.GetResponse);
-
+            HTTPRequest request = new HTTPRequest(new Uri("http://" + AppConst.SocketAddress + ":" + AppConst.SocketPort), HTTPMethods.Post,
+                (req, resp) => messageCallBack(resp != null && resp.IsSuccess ? resp.Data : null));
+            request.RawData = bytes;
             request.Send();
         }
 

@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 
 namespace LuaFramework {
     public class Util {
@@ -16,6 +17,13 @@ namespace LuaFramework {
             LuaManager luaMgr = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
             if (luaMgr == null) return null;
             return luaMgr.CallFunction(module + "." + func, args);
+        }
+
+        /// <summary>
+        /// Whether the device has a network connection.
+        /// </summary>
+        public static bool NetAvailable {
+            get { return Application.internetReachability != NetworkReachability.NotReachable; }
         }
 
         /// <summary>

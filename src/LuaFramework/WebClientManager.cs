@@ -105,13 +105,13 @@ namespace LuaFramework {
             {
                 NotiData data = new NotiData("UpdateDownload", currDownFile);
                 UnityEngine.Debug.Log("sssssssssssb download finish ");	
+                File.WriteAllBytes(currDownFile, www.bytes);
                 if (func != null)
                 {
                     func(data);
                 }
                 // Every later download gets its two retries again.
                 currentAgainNum = 0;
-                File.WriteAllBytes(currDownFile, www.bytes);
                 //资源没用了就及时释放
                 www = null;
             }

@@ -56,6 +56,9 @@ namespace BestHTTP
         /// <summary>The body, sent as UTF-8 text.</summary>
         public string RequestMessage { get; set; }
 
+        /// <summary>The body as bytes, when no RequestMessage is set.</summary>
+        public byte[] RawData { get; set; }
+
         /// <summary>Adds a value to the header (a name may carry several values).</summary>
         public void AddHeader(string name, string value)
         {
@@ -66,7 +69,7 @@ namespace BestHTTP
         {
             if (State != HTTPRequestStates.Initial) return this;
             State = HTTPRequestStates.Processing;
-            byte[] body = RequestMessage != null ? Encoding.UTF8.GetBytes(RequestMessage) : m_Method == HTTPMethods.Post ? new byte[0] : null;
+            byte[] body = RequestMessage != null ? Encoding.UTF8.GetBytes(RequestMessage) : RawData ?? (m_Method == HTTPMethods.Post ? new byte[0] : null);
             HttpTransfer.Start(m_Method == HTTPMethods.Post ? "POST" : "GET", m_Uri.AbsoluteUri, m_Headers, body, TimeoutSeconds, ConnectSeconds, Finished);
             return this;
         }

@@ -22,6 +22,8 @@ namespace BestHTTP
         /// <summary>A 2xx status, or 304 Not Modified.</summary>
         public bool IsSuccess { get { return StatusCode >= 200 && StatusCode < 300 || StatusCode == 304; } }
 
+        public byte[] Data { get { return m_Data; } }
+
         /// <summary>The body decoded as UTF-8.</summary>
         public string DataAsText { get { return Encoding.UTF8.GetString(m_Data); } }
     }

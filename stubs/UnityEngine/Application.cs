@@ -23,6 +23,8 @@ namespace UnityEngine
         Ukrainian = 38, Vietnamese = 39, ChineseSimplified = 40, ChineseTraditional = 41, Unknown = 42
     }
 
+    public enum NetworkReachability { NotReachable = 0, ReachableViaCarrierDataNetwork = 1, ReachableViaLocalAreaNetwork = 2 }
+
     public sealed class Application
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
@@ -35,6 +37,8 @@ namespace UnityEngine
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.Android;
         public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
         public static bool isPlaying { get { return true; } }
+        /// <summary>A test may take the network away.</summary>
+        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
         public static bool isEditor { get { return false; } }
 
         public static string dataPath
@@ -66,6 +70,7 @@ namespace UnityEngine
         {
             platform = RuntimePlatform.Android;
             systemLanguage = SystemLanguage.English;
+            internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         }
     }
 

@@ -165,6 +165,7 @@ namespace Network.NetModel
 
         public void Dispose()
         {
+            CommunicationManager.SceneUpdate -= new EventHandler(SceneUpdate);
         }
     }
 }

@@ -1,0 +1,10 @@
+namespace Network.NetModel
+{
+    /// <summary>
+    /// The HTTP method of a request.
+    /// </summary>
+    public enum WebRequestMethods
+    {
+        Post = 0,
+    }
+}
