@@ -34,7 +34,10 @@ namespace Example
             using GameServer.StandInServer server = Server.Start();
             Console.WriteLine("game server stand-in at " + server.BaseUrl);
             Starts[start]();
-            Engine.Step(1);
+            Frames(1);
+            // The boot reads the server list over the wire before Lua starts.
+            System.Diagnostics.Stopwatch boot = System.Diagnostics.Stopwatch.StartNew();
+            while (!GameManager.initialize && boot.Elapsed.TotalSeconds < 10) Frames(1);
             string line;
             while ((line = Console.ReadLine()) != null)
             {
@@ -56,7 +59,7 @@ namespace Example
             switch (words[0])
             {
                 case "frames":
-                    Engine.Step(int.Parse(words[1]));
+                    Frames(int.Parse(words[1]));
                     break;
                 case "click":
                     Click(Find(words[1]));
@@ -85,6 +88,16 @@ namespace Example
                     break;
                 default:
                     throw new ArgumentException("unknown command " + words[0]);
+            }
+        }
+
+        /// <summary>Runs frames, giving work on the wire a moment between them.</summary>
+        static void Frames(int n)
+        {
+            for (int i = 0; i < n; i++)
+            {
+                Engine.Step(1);
+                System.Threading.Thread.Sleep(1);
             }
         }
 
