@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using LuaFramework;
 using UnityEngine;
 
@@ -6,9 +7,34 @@ using UnityEngine;
 /// </summary>
 public class Base : MonoBehaviour
 {
+    protected AppFacade Facade
+    {
+        get { return AppFacade.Instance; }
+    }
+
+    protected void RegisterMessage(IView view, List<string> messages)
+    {
+        Facade.RegisterMessage(view, messages);
+    }
+
+    protected void RemoveMessage(IView view, List<string> messages)
+    {
+        Facade.RemoveMessage(view, messages);
+    }
+
     protected LuaManager LuaManager
     {
         get { return AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua); }
+    }
+
+    protected ResourceManager ResManager
+    {
+        get { return AppFacade.Instance.GetManager<ResourceManager>(ManagerName.Resource); }
+    }
+
+    protected LocalizationManager LocalizationManager
+    {
+        get { return AppFacade.Instance.GetManager<LocalizationManager>(ManagerName.Localization); }
     }
 
     protected SoundManager SoundManager

@@ -10,6 +10,7 @@ public class Facade
 {
     private Dictionary<string, Type> m_Commands = new Dictionary<string, Type>();
     private Dictionary<string, object> m_Managers = new Dictionary<string, object>();
+    private Dictionary<string, List<IView>> m_Views = new Dictionary<string, List<IView>>();
     private GameObject m_GameManager;
 
     protected Facade()
@@ -35,15 +36,41 @@ public class Facade
     }
 
     /// <summary>
-    /// Runs a new instance of the command registered under the message name, if there is one.
+    /// Runs a new instance of the command registered under the message name; a message no command
+    /// handles goes to the views registered for it.
     /// </summary>
     public void SendMessageCommand(string message, object body = null)
     {
         Type commandType;
+        List<IView> views;
         if (m_Commands.TryGetValue(message, out commandType))
         {
             ICommand command = (ICommand)Activator.CreateInstance(commandType);
             command.Execute(new Message(message, body));
+        }
+        else if (m_Views.TryGetValue(message, out views))
+        {
+            foreach (IView view in views.ToArray())
+            {
+                view.OnMessage(new Message(message, body));
+            }
+        }
+    }
+
+    public void RegisterMessage(IView view, List<string> messages)
+    {
+        foreach (string message in messages)
+        {
+            if (!m_Views.ContainsKey(message)) m_Views[message] = new List<IView>();
+            if (!m_Views[message].Contains(view)) m_Views[message].Add(view);
+        }
+    }
+
+    public void RemoveMessage(IView view, List<string> messages)
+    {
+        foreach (string message in messages)
+        {
+            if (m_Views.ContainsKey(message)) m_Views[message].Remove(view);
         }
     }
 

@@ -17,6 +17,8 @@ public class StartUpCommand : ControllerCommand
         AppFacade.Instance.AddManager<EventManager>(ManagerName.Event);
         GameLoading.init();
         AppFacade.Instance.AddManager<DataManager>(ManagerName.Data);
+        AppFacade.Instance.AddManager<ResourceManager>(ManagerName.Resource);
+        AppFacade.Instance.AddManager<LocalizationManager>(ManagerName.Localization);
         AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
         AppFacade.Instance.AddManager<WebClientManager>(ManagerName.webclient);
         AppFacade.Instance.AddManager<DataCountRequest>(ManagerName.DCR);

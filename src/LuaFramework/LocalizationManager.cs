@@ -15,6 +15,10 @@ namespace LuaFramework {
 
         }
 
+        void Awake() {
+            InitLanguages(Application.systemLanguage.ToString());
+        }
+
         /// <summary>
         /// load the words of the given language
         /// </summary>
@@ -47,9 +51,11 @@ namespace LuaFramework {
         /// return value
         /// </summary>
         public string Get(string key) {
-            // Throws KeyNotFoundException for an unknown key, and fails if no language has loaded
-            // yet.
-            return words[key];
+            // An unknown key gives null, so UILocalize shows the key; fails if no language has
+            // loaded yet.
+            string val;
+            words.TryGetValue(key, out val);
+            return val;
         }
 
         public string CurrentLanguage {

@@ -40,6 +40,10 @@ namespace AndroidDevice
         /// <summary>What the age-gate check answers: "1" asks for the age gate, "0" does not.</summary>
         public string ageGateAnswer = "0";
 
+        /// <summary>The SIM/locale country the device reports.</summary>
+        public string countryInfo = "US";
+
         public void checkO7AgeGate() { UnityPlayer.UnitySendMessage(messageReceiver, "OnDataReceive", ageGateAnswer); }
+        public string GetCountryInfo() { return countryInfo; }
     }
 }

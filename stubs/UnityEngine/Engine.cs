@@ -72,6 +72,7 @@ namespace UnityEngine
             lock (s_Lock) s_MainThread.Clear();
             frameCount = 0;
             lock (Debug.Messages) Debug.Messages.Clear();
+            Random.InitState(12345);
             Time.Reset();
             SceneManagement.SceneManager.Reset();
             Resources.Reset();

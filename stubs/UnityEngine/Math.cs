@@ -363,8 +363,13 @@ namespace UnityEngine
         public static void InitState(int seed) { s_Rng = new System.Random(seed); }
         /// <summary>Float range: min and max inclusive.</summary>
         public static float Range(float min, float max) { return min + (float)s_Rng.NextDouble() * (max - min); }
-        /// <summary>Int range: min inclusive, max exclusive; returns min when max is not above it.</summary>
-        public static int Range(int min, int max) { return max <= min ? min : s_Rng.Next(min, max); }
+        /// <summary>Int range: min inclusive, max exclusive; equal bounds give min, and bounds given
+        /// the wrong way round are swapped.</summary>
+        public static int Range(int min, int max)
+        {
+            if (min == max) return min;
+            return min < max ? s_Rng.Next(min, max) : s_Rng.Next(max, min);
+        }
         public static float value { get { return (float)s_Rng.NextDouble(); } }
     }
 }
