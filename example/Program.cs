@@ -108,10 +108,12 @@ namespace Example
             return go;
         }
 
-        /// <summary>Presses and releases the pointer on an object, as the input module does.</summary>
+        /// <summary>Moves the pointer over an object, presses and releases it, as the input module
+        /// does.</summary>
         public static void Click(GameObject go)
         {
             PointerEventData data = new PointerEventData(null) { pointerEnter = go, pointerPress = go };
+            ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerEnterHandler);
             ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
             ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerUpHandler);
             ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerClickHandler);

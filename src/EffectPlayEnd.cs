@@ -8,8 +8,9 @@ public class EffectPlayEnd : MonoBehaviour
 	void Start ()
     {
         var length = ParticleSystemLength(transform);
-        // A positive _time overrides the measured particle length.
-        Destroy(gameObject, (_time > 0 ? _time : length));
+        // A positive _time overrides the measured particle length; a looping effect (-1) is not
+        // destroyed.
+        if (_time > 0 || length >= 0) Destroy(gameObject, (_time > 0 ? _time : length));
     }
 
     private static float ParticleSystemLength(Transform transform)

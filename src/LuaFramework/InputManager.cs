@@ -58,7 +58,7 @@ namespace LuaFramework {
         /// Each EasyTouch gesture event forwards to a handler that dispatches under a "Touch…"
         /// name; these names are the ones scripts pass to AddEvent.
         /// </summary>
-        void OnEnable() {
+        void Awake() {
             EasyTouch.On_TouchStart += On_TouchStart;
             EasyTouch.On_TouchUp += On_TouchUp;
             EasyTouch.On_Swipe += On_Swipe;
