@@ -30,6 +30,9 @@ public static class LuaBinder
         F_view_UIComponentCollectionWrap.Register(L);
         L.EndModule();
         L.EndModule();
+        L.BeginModule("JalvoLia");
+        JalvoLia_GameValueWrap.Register(L);
+        L.EndModule();
         L.BeginModule("HedgehogTeam");
         L.BeginModule("EasyTouch");
         HedgehogTeam_EasyTouch_GestureWrap.Register(L);

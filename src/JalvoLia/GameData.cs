@@ -154,6 +154,7 @@ namespace JalvoLia {
 
             }
 
+            y += GAME_SIZE.y;
             if (!isEffectivePosition(y, x) || GameData == null || GameData.Count <= layer) return;
             GameData[layer][y, x] = id;
         }
