@@ -19,6 +19,7 @@ namespace Example
         public static readonly Dictionary<string, Func<GameObject>> Starts = new Dictionary<string, Func<GameObject>>
         {
             { "Loading", LoadingScene.Build },
+            { "Sdk", SdkScene.Build },
         };
 
         public static int Main(string[] args)

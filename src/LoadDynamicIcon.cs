@@ -29,8 +29,7 @@ public class LoadDynamicIcon : MonoBehaviour
 	void Update ()
     {
 		string tempPath = PlayerPrefs.GetString("O7_IMG_PATH");
-		// Until a load finishes, this starts a load every frame; after that, only a changed path
-		// does.
+		// Once a load has started, only a changed path starts another.
 		if (currentIcon != tempPath || !isFirst)
 		{
 			currentIcon = tempPath;
@@ -56,7 +55,6 @@ public class LoadDynamicIcon : MonoBehaviour
 			isFirst = true;
 		}
 		else {
-			// Set on failure too, so a bad path stops the per-frame loading.
 			isFirst = true;
 			if(www!=null){
 				Debug.Log("THE ERROR RESOH IS : "+www.error);
@@ -68,6 +66,7 @@ public class LoadDynamicIcon : MonoBehaviour
 	
 	void onLoadImg()
     {
+		isFirst = true;
 		StartCoroutine(Load());
 	}
 }

@@ -23,5 +23,8 @@ public class StartUpCommand : ControllerCommand
         AppFacade.Instance.AddManager<WebClientManager>(ManagerName.webclient);
         AppFacade.Instance.AddManager<DataCountRequest>(ManagerName.DCR);
         AppFacade.Instance.AddManager<GameManager>(ManagerName.Game);
+        AppFacade.Instance.AddManager<AdManager>(ManagerName.Ad);
+        AppFacade.Instance.AddManager<PurchaseManager>(ManagerName.Purchase);
+        AppFacade.Instance.AddManager<FacebookManager>(ManagerName.FB);
     }
 }

@@ -71,13 +71,15 @@ namespace UnityEngine
             platform = RuntimePlatform.Android;
             systemLanguage = SystemLanguage.English;
             internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            SystemInfo.deviceModel = "Stand-in Device";
         }
     }
 
     public sealed class SystemInfo
     {
         public static string deviceUniqueIdentifier { get { return "standin-" + Environment.MachineName.ToLowerInvariant(); } }
-        public static string deviceModel { get { return "Stand-in Device"; } }
+        /// <summary>The model identifier; a test may set another model.</summary>
+        public static string deviceModel { get; set; } = "Stand-in Device";
         public static string operatingSystem { get { return "Android OS (stand-in)"; } }
     }
 }
