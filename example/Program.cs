@@ -19,6 +19,7 @@ namespace Example
         public static readonly Dictionary<string, Func<GameObject>> Starts = new Dictionary<string, Func<GameObject>>
         {
             { "Loading", LoadingScene.Build },
+            { "World", WorldScene.Build },
         };
 
         public static int Main(string[] args)
@@ -83,6 +84,9 @@ namespace Example
                     foreach (GameObject root in UnityEngine.Object.FindObjectsOfType<GameObject>().Where(g => g.transform.parent == null))
                         Print(root.transform, 0);
                     break;
+                case "where":
+                    Where(Find(words[1]));
+                    break;
                 case "pref":
                     Console.WriteLine(words[1] + " = " + (PlayerPrefs.HasKey(words[1]) ? PlayerPrefs.GetString(words[1], PlayerPrefs.GetInt(words[1]).ToString()) : "(none)"));
                     break;
@@ -115,6 +119,15 @@ namespace Example
             ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
             ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerUpHandler);
             ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerClickHandler);
+        }
+
+        /// <summary>Prints an object's world position and rotation, and its sound if it plays one.</summary>
+        static void Where(GameObject go)
+        {
+            StringBuilder sb = new StringBuilder(go.name + " at " + go.transform.position + " rotation " + go.transform.eulerAngles);
+            foreach (AudioSource a in go.GetComponents<AudioSource>())
+                sb.Append(" sound " + (a.clip != null ? a.clip.name : "none") + " volume " + a.volume + (a.isPlaying ? " playing" : " stopped"));
+            Console.WriteLine(sb);
         }
 
         static void Print(Transform t, int depth)

@@ -37,6 +37,14 @@ public static class LuaBinder
         L.EndModule();
         L.BeginModule("BraroRel");
         BraroRel_BraroRelMainWrap.Register(L);
+        BraroRel_OutbackWrap.Register(L);
+        L.BeginModule("view");
+        BraroRel_view_ClickGameWrap.Register(L);
+        BraroRel_view_VGroupWrap.Register(L);
+        BraroRel_view_VBlockWrap.Register(L);
+        BraroRel_view_RiverWrap.Register(L);
+        BraroRel_view_VedioCameraWrap.Register(L);
+        L.EndModule();
         L.EndModule();
         L.EndModule();
     }

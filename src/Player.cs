@@ -189,10 +189,11 @@ public class Player : AILerp {
             StartCoroutine(WaitAndPrint(skin, angY));
         }
 
-        // Runs on every arrival, with or without facing; the action is never cleared here, so it
-        // repeats on later arrivals until it is replaced.
+        // Runs once, with or without facing; it is cleared first so that it may set the next one.
         if (action != null) {
-            action();
+            System.Action reached = action;
+            action = null;
+            reached();
         }
     }
 

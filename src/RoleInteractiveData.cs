@@ -128,7 +128,7 @@ public class RoleInteractiveData : MonoBehaviour {
         {
             sound_go = new GameObject("soundPoint").AddComponent<SoundIsinCamera>();
             SpriteRenderer sp= sound_go.gameObject.AddComponent<SpriteRenderer>();
-            sp.sprite = Resources.Load("prefab/JalvoLia/Icon/green") as Sprite;
+            sp.sprite = Resources.Load<SpriteRenderer>("prefabs/JalvoLia/Icon/green").sprite;
             // Zero alpha keeps the marker sprite invisible.
             sp.color = new Color(0, 0, 0, 0);
             sound_go.transform.position = skinmesh.transform.position;
@@ -142,7 +142,7 @@ public class RoleInteractiveData : MonoBehaviour {
                 s_r = findSPRender(this.transform);
             sound_go = new GameObject("soundPoint").AddComponent<SoundIsinCamera>();
             SpriteRenderer sp=sound_go.gameObject.AddComponent<SpriteRenderer>();
-            sp.sprite = Resources.Load("prefab/JalvoLia/Icon/green") as Sprite;
+            sp.sprite = Resources.Load<SpriteRenderer>("prefabs/JalvoLia/Icon/green").sprite;
             sp.color = new Color(0, 0, 0, 0);
             sound_go.transform.position = s_r.transform.position;
             sound_go.transform.SetParent(this.transform);

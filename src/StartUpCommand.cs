@@ -22,6 +22,7 @@ public class StartUpCommand : ControllerCommand
         AppFacade.Instance.AddManager<NetworkManager>(ManagerName.Network);
         AppFacade.Instance.AddManager<WebClientManager>(ManagerName.webclient);
         AppFacade.Instance.AddManager<DataCountRequest>(ManagerName.DCR);
+        AppFacade.Instance.AddManager<SoundManager>(ManagerName.Sound);
         AppFacade.Instance.AddManager<GameManager>(ManagerName.Game);
     }
 }

@@ -18,10 +18,10 @@ namespace BraroRel {
         void OnApplicationFocus(bool hasFocus) {
             isleave = hasFocus;
             if (!isleave) {
-                // Time is counted in minutes since midnight, e.g. 14:35 gives 14*60+35 = 875.
-                leavetime = DateTime.Now.Hour * 60 + DateTime.Now.Minute;
+                // Time is counted in whole minutes of the date, so an absence over midnight counts.
+                leavetime = (int)(DateTime.Now.Ticks / TimeSpan.TicksPerMinute);
             } else {
-                backtime = DateTime.Now.Hour * 60 + DateTime.Now.Minute;
+                backtime = (int)(DateTime.Now.Ticks / TimeSpan.TicksPerMinute);
                 int lee = backtime - leavetime;
                 // The callback runs only after 20 or more minutes away; shorter absences do
                 // nothing.

@@ -1,7 +1,8 @@
 // Stand-in for the Unity player loop: the host (example or test) drives frames with Engine.Step /
 // RunUntil. Each frame advances the clock by a fixed 1/30 s, runs queued main-thread work and
-// scene loads, Start, FixedUpdate, Update, coroutines, LateUpdate, end-of-frame coroutines and
-// then the destroys that fell due. Messages are found by name, private ones too.
+// scene loads, Start, FixedUpdate, Update, coroutines, LateUpdate, rendering (cameras send
+// OnWillRenderObject), end-of-frame coroutines and then the destroys that fell due. Messages are
+// found by name, private ones too. The host also tells the scripts of app focus, pause and quit.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -23,9 +24,11 @@ namespace UnityEngine
 
         /// <summary>Stand-ins that run with the frame loop (tweens, players, transfers) hook in
         /// here: Physics runs each frame after FixedUpdate; Ticked after Update, before coroutines
-        /// and LateUpdate; Resetting runs in Reset.</summary>
+        /// and LateUpdate; Render after LateUpdate, before end-of-frame coroutines; Resetting runs in
+        /// Reset.</summary>
         internal static event Action Ticked;
         internal static event Action Physics;
+        internal static event Action Render;
         internal static event Action Resetting;
 
         /// <summary>Runs n frames.</summary>
@@ -59,6 +62,20 @@ namespace UnityEngine
             foreach (Component c in s_Components.ToArray())
                 if (c is MonoBehaviour mb && !mb.m_Destroyed) Message(mb, "OnApplicationQuit");
             PlayerPrefs.Save();
+        }
+
+        /// <summary>The app loses or gains focus: OnApplicationFocus reaches every script.</summary>
+        public static void Focus(bool hasFocus)
+        {
+            foreach (Component c in s_Components.ToArray())
+                if (c is MonoBehaviour mb && !mb.m_Destroyed) Message(mb, "OnApplicationFocus", hasFocus, true);
+        }
+
+        /// <summary>The app is paused or resumed: OnApplicationPause reaches every script.</summary>
+        public static void Pause(bool paused)
+        {
+            foreach (Component c in s_Components.ToArray())
+                if (c is MonoBehaviour mb && !mb.m_Destroyed) Message(mb, "OnApplicationPause", paused, true);
         }
 
         /// <summary>Destroys every object, clears the clock and the queues: a fresh player.</summary>
@@ -102,6 +119,7 @@ namespace UnityEngine
             if (Ticked != null) Guard(Ticked);
             ResumeCoroutines(false);
             foreach (Behaviour b in Running()) if (b.m_Started && Live(b)) Message(b, "LateUpdate");
+            if (Render != null) Guard(Render);
             ResumeCoroutines(true);
             FlushDestroys();
         }

@@ -1,5 +1,9 @@
 // Stand-in for Unity's renderers, cameras and screen: they keep their values; nothing is drawn. A
-// camera maps screen points to world points for the screen size the host sets.
+// camera maps screen points to world points for the screen size the host sets. Rendering is only
+// its callback: each frame after LateUpdate, every enabled camera "renders" the enabled renderers
+// that have something to draw (a SpriteRenderer its sprite; other renderers their mesh) and whose
+// world position lies inside its view (the orthographic box, or the perspective frustum, in x and
+// y), and sends OnWillRenderObject to the scripts on each such renderer's object.
 using System;
 
 namespace UnityEngine
@@ -28,6 +32,8 @@ namespace UnityEngine
 
     public class SkinnedMeshRenderer : Renderer { }
 
+    public sealed class MeshRenderer : Renderer { }
+
     public sealed class SpriteRenderer : Renderer
     {
         public Sprite sprite { get; set; }
@@ -38,6 +44,32 @@ namespace UnityEngine
     public sealed class Camera : Behaviour
     {
         public delegate void CameraCallback(Camera cam);
+
+        static Camera() { Engine.Render += RenderAll; }
+
+        static void RenderAll()
+        {
+            Renderer[] renderers = FindObjectsOfType<Renderer>();
+            foreach (Camera cam in FindObjectsOfType<Camera>())
+            {
+                if (!cam.enabled) continue;
+                foreach (Renderer r in renderers)
+                {
+                    if (r.m_Destroyed || !r.enabled || r is SpriteRenderer sr && sr.sprite == null || !cam.Sees(r.transform.position)) continue;
+                    foreach (MonoBehaviour mb in r.gameObject.GetComponents<MonoBehaviour>())
+                        if (mb.enabled && !mb.m_Destroyed) Engine.Message(mb, "OnWillRenderObject");
+                }
+            }
+        }
+
+        bool Sees(Vector3 world)
+        {
+            Vector3 local = Quaternion.Inverse(transform.rotation) * (world - transform.position);
+            float h = Screen.height * rect.height;
+            float halfH = orthographic ? orthographicSize : local.z * (float)Math.Tan(fieldOfView * Mathf.Deg2Rad / 2f);
+            float halfW = h > 0f ? halfH * Screen.width * rect.width / h : 0f;
+            return (orthographic || local.z > 0f) && Math.Abs(local.x) <= halfW && Math.Abs(local.y) <= halfH;
+        }
 
         /// <summary>The first enabled camera tagged "MainCamera".</summary>
         public static Camera main
