@@ -77,6 +77,19 @@ namespace Example
                     File.WriteAllText(chunk, line.Substring(4));
                     AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua).DoFile(chunk);
                     break;
+                case "gesture":
+                    GameObject picked = words.Length > 4 ? Find(words[4]) : null;
+                    if (HedgehogTeam.EasyTouch.EasyTouch.RaiseGesture(words[1], new Vector2(float.Parse(words[2]), float.Parse(words[3])), picked) == null)
+                        Console.WriteLine("gesture not raised");
+                    break;
+                case "on-gesture":
+                    // Plays the Lua layer's part: a Lua function that prints the gesture, registered
+                    // for the event, globally or for one object.
+                    string touch = words[1];
+                    LuaManager lua = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
+                    LuaInterface.LuaFunction make = (LuaInterface.LuaFunction)lua.CallFunction("load", "return function(g) print('lua got " + touch + "', g.type, g:NormalizedPosition().x, g:GetCurrentPickedObject()) end")[0];
+                    AppFacade.Instance.GetManager<InputManager>(ManagerName.Input).AddEvent(touch, words.Length > 2 ? Find(words[2]) : null, make.Invoke<LuaInterface.LuaFunction>());
+                    break;
                 case "listen":
                     string name = words[1];
                     LuaHelper.GetEventManager().addListener(name, a => Console.WriteLine("event " + name + "(" + string.Join(", ", a) + ")"));

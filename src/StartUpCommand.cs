@@ -27,5 +27,7 @@ public class StartUpCommand : ControllerCommand
         AppFacade.Instance.AddManager<AdManager>(ManagerName.Ad);
         AppFacade.Instance.AddManager<PurchaseManager>(ManagerName.Purchase);
         AppFacade.Instance.AddManager<FacebookManager>(ManagerName.FB);
+        AppFacade.Instance.AddManager<InputManager>(ManagerName.Input);
+        AppFacade.Instance.AddManager<PlotManager>(ManagerName.Plot);
     }
 }
