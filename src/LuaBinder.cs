@@ -37,6 +37,16 @@ public static class LuaBinder
         L.EndModule();
         L.BeginModule("BraroRel");
         BraroRel_BraroRelMainWrap.Register(L);
+        L.BeginModule("TLPlot");
+        BraroRel_TLPlot_PlotTimelineWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("Equip");
+        BraroRel_Equip_RoleWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("Plot");
+        BraroRel_Plot_PlotEventWrap.Register(L);
+        BraroRel_Plot_PlotAnimationWrap.Register(L);
+        L.EndModule();
         L.EndModule();
         L.EndModule();
     }

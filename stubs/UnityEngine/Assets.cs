@@ -1,10 +1,11 @@
 // Stand-in for Unity's asset types and Resources. Resources.Load reads placeholder files under
 // src/Resources/: .txt/.bytes/.json give a TextAsset, .prefab a GameObject built from the component
-// type names listed one a line (a SpriteRenderer gets a blank Sprite), .wav a blank AudioClip whose
-// length is the number in its name (else 1 s), .png a blank Texture2D/Sprite, .anim a legacy
-// AnimationClip from "length 1.5" and optional "frameRate 30", "wrapMode Loop" and
-// "event <time> <function> [arg]" lines. No file gives null. An AssetBundle is a zip archive of
-// such placeholder files.
+// type names listed one a line (a SpriteRenderer gets a blank Sprite; "Type field=path" also sets
+// the component's field to the asset at that Resources path, e.g. "F.Anim.ClipBehaviour
+// clip=Anims/x"), .wav a blank AudioClip whose length is the number in its name (else 1 s), .png
+// a blank Texture2D/Sprite, .anim a legacy AnimationClip from "length 1.5" and optional
+// "frameRate 30", "wrapMode Loop" and "event <time> <function> [arg]" lines. No file gives null.
+// An AssetBundle is a zip archive of such placeholder files.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -208,12 +209,19 @@ namespace UnityEngine
             GameObject go = new GameObject(name, true, rect ? typeof(RectTransform) : null);
             foreach (string raw in lines)
             {
-                string line = raw.Trim();
-                if (line.Length == 0 || line.StartsWith("#")) continue;
-                Type t = FindType(line);
-                if (t == null) { Debug.LogWarning("Prefab " + name + ": unknown component " + line); continue; }
+                string[] words = raw.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0 || words[0].StartsWith("#")) continue;
+                Type t = FindType(words[0]);
+                if (t == null) { Debug.LogWarning("Prefab " + name + ": unknown component " + words[0]); continue; }
                 Component c = go.AddComponent(t);
                 if (c is SpriteRenderer sr) sr.sprite = Sprite.Create(new Texture2D(2, 2) { name = name }, new Rect(0, 0, 2, 2), new Vector2(0.5f, 0.5f));
+                for (int i = 1; i < words.Length; i++)
+                {
+                    int eq = words[i].IndexOf('=');
+                    System.Reflection.FieldInfo f = eq > 0 ? t.GetField(words[i].Substring(0, eq), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic) : null;
+                    if (f == null) { Debug.LogWarning("Prefab " + name + ": no field " + words[i]); continue; }
+                    f.SetValue(c, Load(words[i].Substring(eq + 1), f.FieldType));
+                }
             }
             return go;
         }

@@ -81,10 +81,10 @@ namespace BraroRel.Equip {
 			for (int i = 0; i < _points.Length; i++) {
 				t = _points [i];
 
-				// Occupied points are skipped. The same role is moved to each empty point in turn,
-				// so the last empty point ends up holding it.
+				// Occupied points are skipped; the first empty point takes the role.
 				if (t != null && t.childCount == 0) {
 					r.toEquip (t, isLocal);
+					break;
 				}
 			}
 		}

@@ -37,9 +37,9 @@ namespace BraroRel.Equip {
 				return;
 			}
 
-			// A pause is reported only after this clip has started playing.
+			// A pause (the clip's end) is reported only after this clip has started playing.
 			if (_isIn) {
-				_etl.onEvent (_index, false);
+				_etl.onEvent (_index, true);
 			}
 
 		}

@@ -24,13 +24,13 @@ namespace BraroRel.Plot
                 return;
             }
 
-            GameObject obj;
-            // The Lua ViewFactory.load function is tried first; the Resources folder is used only
-            // when it returns nothing.
+            GameObject obj = null;
+            // The Lua ViewFactory.load function is tried first; the Resources folder is used when
+            // it gives no object.
             object[] objs = LuaFramework.Util.CallMethod("ViewFactory", "load", _path, null);
             if (objs != null && objs.Length > 0)
                 obj = objs[0] as GameObject;
-            else
+            if (obj == null)
             {
                 obj = ResourcesUtil.Load<GameObject>(_path);
                 if (obj == null) return;

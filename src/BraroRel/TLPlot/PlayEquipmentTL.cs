@@ -64,10 +64,7 @@ namespace BraroRel.TLPlot
 			}
 		}
 
-		/// <summary>
-		/// Declared without override, so this runs only when called through this type.
-		/// </summary>
-		public void OnBehaviourPlay(Playable playable, FrameData info)
+		public override void OnBehaviourPlay(Playable playable, FrameData info)
 		{
 			Role role = GetRole();
 			if (role == null)
@@ -112,7 +109,7 @@ namespace BraroRel.TLPlot
 		}
 			
 
-		public void OnBehaviourPause(Playable playable, FrameData info)
+		public override void OnBehaviourPause(Playable playable, FrameData info)
 		{
 			OnGraphStop(playable);
 		}

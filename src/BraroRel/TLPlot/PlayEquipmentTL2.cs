@@ -18,7 +18,7 @@ namespace BraroRel.TLPlot
 		[SerializeField]
 		protected Vector3 _scale;
 
-		public void OnBehaviourPlay(Playable playable, FrameData info)
+		public override void OnBehaviourPlay(Playable playable, FrameData info)
 		{
 			Role role = GetRole();
 			if (role == null)

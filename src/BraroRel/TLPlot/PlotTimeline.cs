@@ -333,13 +333,11 @@ namespace BraroRel.TLPlot
             {
                 if (!isInIgnore(item.streamName))//判断轨道是否忽略
                 {
-                    // i is the previous key index here, not a counter. Once a track maps to the
-                    // last _objPaths entry, later tracks are not bound unless i happens to be
-                    // smaller. _pbKeys and _objPaths are parallel arrays.
+                    // _pbKeys and _objPaths are parallel arrays; a key without a path is skipped.
+                    i = getKeyIndex(item.streamName);
                     if (i < _objPaths.Length)
                     {
                         GameObject obj = null;
-                        i = getKeyIndex(item.streamName);
                         if (i == -1) continue;
                         string fileName = System.IO.Path.GetFileName(_objPaths[i]);
 

@@ -215,7 +215,7 @@ namespace BraroRel.TLPlot
         /// <summary>
         /// A path without a slash goes straight to GameObject.Find. Otherwise the walk starts at
         /// the root named by the first segment, and an exact match on the last segment is returned
-        /// at once.
+        /// at once; else every root is walked and the deepest partial match is returned.
         /// </summary>
         internal static GameObject FindGameObject(string path)
         {
@@ -242,9 +242,9 @@ namespace BraroRel.TLPlot
 
             for (id = 0; id < gos.Length; id++)
             {
-                if (gos[0].transform.parent == null)
+                if (gos[id].transform.parent == null)
                 {
-                    go = FindGameObject(gos[0], strs, out eq);
+                    go = FindGameObject(gos[id], strs, out eq);
                 }
                 if (go != null && go.name == ns)
                 {
@@ -256,9 +256,9 @@ namespace BraroRel.TLPlot
                     mgo = go;
                 }
             }
-            if(eq>0)
+            if(equal>0)
             {
-                return go;
+                return mgo;
             }
             
             
