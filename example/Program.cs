@@ -19,6 +19,9 @@ namespace Example
         public static readonly Dictionary<string, Func<GameObject>> Starts = new Dictionary<string, Func<GameObject>>
         {
             { "Loading", LoadingScene.Build },
+            { "Cutscene", CutsceneScene.Build },
+            { "Equipment", EquipmentScene.Build },
+            { "PlotScene", PlotScene.Build },
         };
 
         public static int Main(string[] args)
@@ -74,6 +77,10 @@ namespace Example
                     string chunk = Path.Combine(Path.GetTempPath(), "example-chunk.lua");
                     File.WriteAllText(chunk, line.Substring(4));
                     AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua).DoFile(chunk);
+                    break;
+                case "luacall":
+                    // luacall <Module.func> <object path> <component>: hands the component to a Lua function
+                    AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua).CallFunction(words[1], Find(words[2]).GetComponent(words[3]));
                     break;
                 case "listen":
                     string name = words[1];
