@@ -21,6 +21,9 @@ namespace Example
             { "Loading", LoadingScene.Build },
             { "Sdk", SdkScene.Build },
             { "World", WorldScene.Build },
+            { "Cutscene", CutsceneScene.Build },
+            { "Equipment", EquipmentScene.Build },
+            { "PlotScene", PlotScene.Build },
         };
 
         public static int Main(string[] args)
@@ -89,6 +92,10 @@ namespace Example
                     LuaManager lua = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
                     LuaInterface.LuaFunction make = (LuaInterface.LuaFunction)lua.CallFunction("load", "return function(g) print('lua got " + touch + "', g.type, g:NormalizedPosition().x, g:GetCurrentPickedObject()) end")[0];
                     AppFacade.Instance.GetManager<InputManager>(ManagerName.Input).AddEvent(touch, words.Length > 2 ? Find(words[2]) : null, make.Invoke<LuaInterface.LuaFunction>());
+                    break;
+                case "luacall":
+                    // luacall <Module.func> <object path> <component>: hands the component to a Lua function
+                    AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua).CallFunction(words[1], Find(words[2]).GetComponent(words[3]));
                     break;
                 case "listen":
                     string name = words[1];

@@ -48,6 +48,16 @@ public static class LuaBinder
         BraroRel_view_RiverWrap.Register(L);
         BraroRel_view_VedioCameraWrap.Register(L);
         L.EndModule();
+        L.BeginModule("TLPlot");
+        BraroRel_TLPlot_PlotTimelineWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("Equip");
+        BraroRel_Equip_RoleWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("Plot");
+        BraroRel_Plot_PlotEventWrap.Register(L);
+        BraroRel_Plot_PlotAnimationWrap.Register(L);
+        L.EndModule();
         L.EndModule();
         L.EndModule();
     }
