@@ -10,28 +10,39 @@ namespace JalvoLia.view
     {
 
         /// <summary>
-        /// Lua passes type names. System.Type.GetType returns null for a name it cannot resolve.
-        /// When b is true, inactive children are searched too.
+        /// Lua passes full type names, found in any loaded assembly (engine types live outside
+        /// the game's own). When b is true, inactive children are searched too.
         /// </summary>
         public static Component GetComponentInChildren(GameObject go, string name, bool b = false)
         {
             if (go == null || name == null) return null;
-            return go.GetComponentInChildren((System.Type.GetType(name)), b);
+            return go.GetComponentInChildren(FindType(name), b);
         }
 
 
         public static Component[] GetComponentsInChildren(GameObject go, string name, bool b = false)
         {
             if (go == null || name == null) return null;
-            return go.GetComponentsInChildren(System.Type.GetType(name), b);
+            return go.GetComponentsInChildren(FindType(name), b);
         }
 
         public static Component GetComponent(GameObject go,string name)
         {
             if (go == null || name == null) return null;
-            return go.GetComponent(System.Type.GetType(name));
+            return go.GetComponent(FindType(name));
         }
 
+
+        static Type FindType(string name)
+        {
+            Type t = Type.GetType(name);
+            foreach (System.Reflection.Assembly a in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (t != null) break;
+                t = a.GetType(name);
+            }
+            return t;
+        }
 
         /// <summary>
         /// Overload for callers that already hold a Type. It never resolves a name.
