@@ -19,6 +19,7 @@ namespace Example
         public static readonly Dictionary<string, Func<GameObject>> Starts = new Dictionary<string, Func<GameObject>>
         {
             { "Loading", LoadingScene.Build },
+            { "Dev", DevScene.Build },
             { "Sdk", SdkScene.Build },
             { "World", WorldScene.Build },
             { "Cutscene", CutsceneScene.Build },
@@ -42,7 +43,7 @@ namespace Example
             Frames(1);
             // The boot reads the server list over the wire before Lua starts.
             System.Diagnostics.Stopwatch boot = System.Diagnostics.Stopwatch.StartNew();
-            while (!GameManager.initialize && boot.Elapsed.TotalSeconds < 10) Frames(1);
+            while (UnityEngine.Object.FindObjectOfType<GameManager>() != null && !GameManager.initialize && boot.Elapsed.TotalSeconds < 10) Frames(1);
             string line;
             while ((line = Console.ReadLine()) != null)
             {
@@ -65,6 +66,9 @@ namespace Example
             {
                 case "frames":
                     Frames(int.Parse(words[1]));
+                    break;
+                case "press":
+                    Input.PressMouseButton();
                     break;
                 case "click":
                     Click(Find(words[1]));

@@ -212,6 +212,24 @@ namespace Tests
         }
 
         [Fact]
+        public void TheDeveloperScenesRunWithoutErrors()
+        {
+            Application.platform = RuntimePlatform.IPhonePlayer;
+            DevScene.Build();
+            Engine.Step(1);
+            Transform scaled = GameObject.Find("Canvas/DoFadeTest/scaled").transform;
+            Input.PressMouseButton();
+            Engine.Step(5);
+            Assert.True(scaled.localScale.x < 1f);
+            Program.Click(GameObject.Find("Canvas/UIMainPanel/level/bt_level"));
+            Engine.Step(60);
+            Assert.NotNull(GameObject.Find("LoadingCanvas/Image"));
+            Engine.Step(150);
+            Assert.Contains(Debug.Messages, m => m.StartsWith("IphoneX"));
+            Assert.DoesNotContain(Debug.Messages, m => m.Contains("Exception") || m.Contains("rror"));
+        }
+
+        [Fact]
         public void MatchThreeViewHelpersFadeReorderPlayAndFindByName()
         {
             GameObject piece = new GameObject("piece");
