@@ -93,6 +93,8 @@ namespace UnityEngine
                 bool more;
                 try { more = top.MoveNext(); }
                 catch (Exception e) { Debug.LogException(e); Stop(); break; }
+                // The routine may have stopped itself (its object deactivated) while it ran.
+                if (Done) break;
                 if (!more) { m_Stack.Pop(); continue; }
                 object cur = top.Current;
                 if (cur is IEnumerator nested && !(cur is CustomYieldInstruction)) { m_Stack.Push(nested); continue; }

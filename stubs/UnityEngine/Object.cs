@@ -127,7 +127,8 @@ namespace UnityEngine
         }
 
         // References to objects of the cloned tree are pointed at their clones, arrays and lists of
-        // them are copied, and events start empty, as in a fresh deserialisation.
+        // them are copied, and events keep only their persistent calls, as in a fresh
+        // deserialisation.
         static void RemapFields(Object target, Dictionary<Object, Object> map)
         {
             if (target is GameObject || target is Transform && target.GetType() == typeof(Transform)) return;
@@ -141,7 +142,7 @@ namespace UnityEngine
                 }
                 else if (v is Events.UnityEventBase ev)
                 {
-                    fi.SetValue(target, ev.FreshCopy());
+                    fi.SetValue(target, ev.FreshCopy(e => map.TryGetValue(e, out Object me) ? me : e));
                 }
                 else if (v is Array arr && typeof(Object).IsAssignableFrom(arr.GetType().GetElementType()))
                 {

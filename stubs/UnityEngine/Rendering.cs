@@ -73,3 +73,10 @@ namespace UnityEngine
         public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; }
     }
 }
+
+// UnityEngine.Rendering: the level editor's SquareData imports it and uses nothing from it, so it
+// only has to exist.
+namespace UnityEngine.Rendering
+{
+    internal static class Namespace { }
+}
