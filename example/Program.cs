@@ -19,6 +19,7 @@ namespace Example
         public static readonly Dictionary<string, Func<GameObject>> Starts = new Dictionary<string, Func<GameObject>>
         {
             { "Loading", LoadingScene.Build },
+            { "Creator", CreatorScene.Start },
         };
 
         public static int Main(string[] args)
@@ -64,8 +65,13 @@ namespace Example
                 case "click":
                     Click(Find(words[1]));
                     break;
+                case "paint":
+                    Paint(words.Skip(1).Select(Find).ToArray());
+                    break;
                 case "type":
-                    Find(words[1]).GetComponent<InputField>().text = string.Join(" ", words.Skip(2));
+                    InputField field = Find(words[1]).GetComponent<InputField>();
+                    field.text = string.Join(" ", words.Skip(2));
+                    field.onEndEdit.Invoke(field.text);
                     break;
                 case "dispatch":
                     LuaHelper.GetEventManager().Dispatch(words[1], words.Skip(2).ToArray<object>());
@@ -115,6 +121,19 @@ namespace Example
             ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerDownHandler);
             ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerUpHandler);
             ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerClickHandler);
+        }
+
+        /// <summary>Presses the pointer on the first object, drags it over the others, releases it.</summary>
+        public static void Paint(params GameObject[] path)
+        {
+            PointerEventData data = new PointerEventData(null) { pointerEnter = path[0], pointerPress = path[0] };
+            ExecuteEvents.ExecuteHierarchy(path[0], data, ExecuteEvents.pointerDownHandler);
+            foreach (GameObject go in path.Skip(1))
+            {
+                data.pointerEnter = go;
+                ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerEnterHandler);
+            }
+            ExecuteEvents.ExecuteHierarchy(path[0], data, ExecuteEvents.pointerUpHandler);
         }
 
         static void Print(Transform t, int depth)

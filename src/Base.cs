@@ -27,6 +27,11 @@ public class Base : MonoBehaviour
         get { return AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua); }
     }
 
+    protected NetworkManager NetManager
+    {
+        get { return AppFacade.Instance.GetManager<NetworkManager>(ManagerName.Network); }
+    }
+
     protected ResourceManager ResManager
     {
         get { return AppFacade.Instance.GetManager<ResourceManager>(ManagerName.Resource); }

@@ -26,6 +26,8 @@ public static class LuaBinder
         L.EndModule();
         L.BeginModule("F");
         F_UStringWrap.Register(L);
+        F_UITableViewWrap.Register(L);
+        F_UITableViewCellWrap.Register(L);
         L.BeginModule("view");
         F_view_UIComponentCollectionWrap.Register(L);
         L.EndModule();

@@ -249,15 +249,15 @@ namespace welrofen {
         }
 
         /// <summary>
-        /// Fills the list from a 1-based Lua array, walked from the last element to the first, and
-        /// makes one button per entry in list order. Entries are not sorted here, so list order is
-        /// the table's reversed order.
+        /// Fills the list from a 1-based Lua array, walked from the last element to the first, sorts
+        /// it and makes one button per entry in list order.
         /// </summary>
         internal void initlevel(LuaTable l) {
             var _total = l.Length;
             for (var i = _total; i >= 1; i--) {
                 _level.Add(int.Parse(l[i].ToString()));
             }
+            _level.Sort();
             foreach (var v in _level) {
                 createLevel(v);
             }
@@ -291,10 +291,10 @@ namespace welrofen {
 
         /// <summary>
         /// Rewrites LCLuaMain.lua, which holds the level list and the GetLevel/Levels functions
-        /// that LuaMain reads back. It returns early when the current level is already in the list.
+        /// that LuaMain reads back. It returns early when the current level is not in the list.
         /// </summary>
         public override void wairt(StringBuilder str) {
-            if (_level.IndexOf(GameValue.level) != -1) {
+            if (_level.IndexOf(GameValue.level) == -1) {
                 return;
             }
             // Assigning the parameter discards the caller's builder, so this text never joins the

@@ -413,8 +413,9 @@ namespace welrofen
             Vector3 pos=new Vector3(x, y, index); 
             //设置当前选中那个层
             changeView(index);
-            // Even when nothing is painted, hovering still changes the selected section.
-            if (ChangeType.empty==GameValue.type || !_isMouseDown)
+            // Even when nothing is painted, hovering still changes the selected section. A drag
+            // (t 1) paints only while the mouse is down; a press (t 0) always paints.
+            if (ChangeType.empty==GameValue.type || (t == 1 && !_isMouseDown))
             {
                 return;
             }

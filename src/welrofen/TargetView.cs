@@ -173,7 +173,8 @@ namespace welrofen {
 
         /// <summary>
         /// Writes level.levelTarget = {{{layer,id,count},...},...}, one inner table per view that
-        /// has goals; goals with count 0 are left out and types become game layers.
+        /// has goals; goals with count 0 are left out and types become game layers. Only a trailing
+        /// comma is removed, so no goals give {}.
         /// </summary>
         public override void wairt(StringBuilder str)
         {
@@ -190,11 +191,11 @@ namespace welrofen {
                             str.Append("{").AppendFormat("{0},{1},{2}", GameValue.ToGameLayer((ChangeType)((int)layer.x)), (int)layer.y, (int)layer.z).Append("},");
                         }
                     }
-                    str.Remove(str.Length - 1, 1);
+                    if (str[str.Length - 1] == ',') str.Remove(str.Length - 1, 1);
                     str.Append("},");
                 }
             }
-            str.Remove(str.Length - 1, 1);
+            if (str[str.Length - 1] == ',') str.Remove(str.Length - 1, 1);
             str.Append("}").AppendLine();
         }
 
