@@ -21,6 +21,12 @@ namespace Tests
 
         protected Fresh()
         {
+            Restart();
+        }
+
+        /// <summary>Starts the player afresh, as a new process of the same player would be.</summary>
+        protected void Restart()
+        {
             Environment.SetEnvironmentVariable("UNITY_PREFS_DIR", PrefsDir);
             typeof(AppFacade).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             GameManager.initialize = false;
