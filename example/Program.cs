@@ -25,6 +25,7 @@ namespace Example
             { "Cutscene", CutsceneScene.Build },
             { "Equipment", EquipmentScene.Build },
             { "PlotScene", PlotScene.Build },
+            { "Creator", CreatorScene.Start },
         };
 
         public static int Main(string[] args)
@@ -73,8 +74,13 @@ namespace Example
                 case "click":
                     Click(Find(words[1]));
                     break;
+                case "paint":
+                    Paint(words.Skip(1).Select(Find).ToArray());
+                    break;
                 case "type":
-                    Find(words[1]).GetComponent<InputField>().text = string.Join(" ", words.Skip(2));
+                    InputField field = Find(words[1]).GetComponent<InputField>();
+                    field.text = string.Join(" ", words.Skip(2));
+                    field.onEndEdit.Invoke(field.text);
                     break;
                 case "dispatch":
                     LuaHelper.GetEventManager().Dispatch(words[1], words.Skip(2).ToArray<object>());
@@ -155,6 +161,19 @@ namespace Example
             foreach (AudioSource a in go.GetComponents<AudioSource>())
                 sb.Append(" sound " + (a.clip != null ? a.clip.name : "none") + " volume " + a.volume + (a.isPlaying ? " playing" : " stopped"));
             Console.WriteLine(sb);
+        }
+
+        /// <summary>Presses the pointer on the first object, drags it over the others, releases it.</summary>
+        public static void Paint(params GameObject[] path)
+        {
+            PointerEventData data = new PointerEventData(null) { pointerEnter = path[0], pointerPress = path[0] };
+            ExecuteEvents.ExecuteHierarchy(path[0], data, ExecuteEvents.pointerDownHandler);
+            foreach (GameObject go in path.Skip(1))
+            {
+                data.pointerEnter = go;
+                ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerEnterHandler);
+            }
+            ExecuteEvents.ExecuteHierarchy(path[0], data, ExecuteEvents.pointerUpHandler);
         }
 
         static void Print(Transform t, int depth)
