@@ -26,6 +26,7 @@ namespace Example
             { "Equipment", EquipmentScene.Build },
             { "PlotScene", PlotScene.Build },
             { "Creator", CreatorScene.Start },
+            { "EliminateGame", EliminateScene.Start },
         };
 
         public static int Main(string[] args)

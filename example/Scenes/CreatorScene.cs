@@ -19,6 +19,7 @@ namespace Example
         public static GameObject Start()
         {
             SceneManager.RegisterScene("Creator", () => Build());
+            EliminateScene.Register();
             return Build();
         }
 
@@ -134,6 +135,7 @@ namespace Example
             Add<Button>(adds, "Weight").onClick.AddListener(addIcon.OnShowWeightView);
 
             Add<Image>(canvas, "Save").gameObject.AddComponent<SaveLevelData>();
+            Add<Image>(canvas, "TestGame").gameObject.AddComponent<TestGame>();
             Add<Image>(canvas, "Load").gameObject.AddComponent<LoadLevelData>();
             Add<Image>(canvas, "Loading").gameObject.AddComponent<LoadingView>();
 
