@@ -29,5 +29,9 @@ public class StartUpCommand : ControllerCommand
         AppFacade.Instance.AddManager<FacebookManager>(ManagerName.FB);
         AppFacade.Instance.AddManager<InputManager>(ManagerName.Input);
         AppFacade.Instance.AddManager<PlotManager>(ManagerName.Plot);
+        AppFacade.Instance.AddManager<PanelManager>(ManagerName.Panel);
+        AppFacade.Instance.AddManager<TimerManager>(ManagerName.Timer);
+        AppFacade.Instance.AddManager<ThreadManager>(ManagerName.Thread);
+        AppFacade.Instance.AddManager<ObjectPoolManager>(ManagerName.ObjectPool);
     }
 }

@@ -212,6 +212,17 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEffectPrefabIsLoadedUnderItsObject()
+        {
+            Boot();
+            GameObject holder = SceneBuilder.Root("holder");
+            holder.AddComponent<LoadEffectPrefab>().prefabPath = "prefabs/BraroRel/Effects/star";
+            holder.SetActive(true);
+            Engine.Step(1);
+            Assert.Equal("star(Clone)", holder.transform.GetChild(0).name);
+        }
+
+        [Fact]
         public void TheDeveloperScenesRunWithoutErrors()
         {
             Application.platform = RuntimePlatform.IPhonePlayer;

@@ -13,6 +13,10 @@ namespace LuaFramework {
             return AppFacade.Instance.GetManager<NetworkManager>(ManagerName.Network);
         }
 
+        public static PanelManager GetPanelManager() {
+            return AppFacade.Instance.GetManager<PanelManager>(ManagerName.Panel);
+        }
+
         public static DataManager GetDataManager() {
             return AppFacade.Instance.GetManager<DataManager>(ManagerName.Data);
         }

@@ -1,8 +1,12 @@
+using UnityEngine;
+
 namespace LuaFramework {
     /// <summary>
-    /// One of the managers the editor's start-up (LCCommand) registers; nothing on that path calls
-    /// it.
+    /// Loads the prefabs of panels and effects by Resources path.
     /// </summary>
     public class PanelManager : Manager {
+        public Object LoadPrefab(string path) {
+            return Resources.Load(path);
+        }
     }
 }
