@@ -22,14 +22,8 @@ namespace Example
     {
         public static GameObject Build()
         {
-            LoadingScene.Build();
             // The town follows the boot: it is built once the boot has started Lua.
-            System.Diagnostics.Stopwatch boot = System.Diagnostics.Stopwatch.StartNew();
-            while (!LuaFramework.GameManager.initialize && boot.Elapsed.TotalSeconds < 10)
-            {
-                Engine.Step(1);
-                System.Threading.Thread.Sleep(1);
-            }
+            Boot();
             GameObject town = Root("Town");
 
             GameObject cam = Child(town, "Main Camera", false);
