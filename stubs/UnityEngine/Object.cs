@@ -90,6 +90,13 @@ namespace UnityEngine
             Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
             GameObject clone = srcGo.CloneTree(map, parent, worldStays);
             clone.name = srcGo.name + "(Clone)";
+            if (parent == null)
+            {
+                // Without a parent the copy stands where the original stands in the world.
+                clone.transform.localPosition = srcGo.transform.position;
+                clone.transform.localRotation = srcGo.transform.rotation;
+                clone.transform.localScale = srcGo.transform.lossyScale;
+            }
             foreach (Object o in new List<Object>(map.Values)) RemapFields(o, map);
             clone.AfterInstantiate();
             return original is Component ? map[original] : clone;
