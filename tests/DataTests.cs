@@ -23,7 +23,6 @@ namespace Tests
 
         void Boot()
         {
-            typeof(AppFacade).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             LoadingScene.Build();
             Engine.Step(1);
         }
@@ -40,7 +39,7 @@ namespace Tests
             dm.SaveObject("o", new Sample { level = 3, name = "n", stars = new List<int> { 1, 2 } });
             dm.SaveString("gone", "x");
             dm.DeleteKey("gone");
-            Engine.Reset();
+            Restart();
             Boot();
             dm = LuaHelper.GetDataManager();
             Assert.Equal(7, dm.LoadInt("i"));

@@ -88,8 +88,7 @@ namespace Tests
         {
             Boot();
             Engine.Quit();
-            Engine.Reset();
-            typeof(AppFacade).GetField("_instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            Restart();
             Boot();
             Assert.Equal(100, PlayerPrefs.GetInt("Not_First_Login"));
         }
