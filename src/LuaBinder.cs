@@ -20,6 +20,9 @@ public static class LuaBinder
         L.EndModule();
         L.BeginModule("UnityEngine");
         UnityEngine_RectIntWrap.Register(L);
+        UnityEngine_ObjectWrap.Register(L);
+        UnityEngine_GameObjectWrap.Register(L);
+        UnityEngine_ComponentWrap.Register(L);
         L.EndModule();
         L.BeginModule("TMPro");
         TMPro_TMP_TextWrap.Register(L);
