@@ -242,8 +242,8 @@ public class GameLoading : MonoBehaviour
 
     private static void OnLoading(params object[] objs)
     {
-        // Only step values of 3 or more are stored; step 2 jumps the bar to stepWidth1 and
-        // refreshes the version text without changing step.
+        // Only step values of 2 or more are stored; step 2 also jumps the bar to stepWidth1 and
+        // refreshes the version text.
         int stepIndex = int.Parse(objs[0].ToString());
         Debug.Log("norsator~~ sendStep" + stepIndex + " >>>>>> time: " + Time.realtimeSinceStartup);
         if (stepIndex > _this.step)
@@ -251,6 +251,7 @@ public class GameLoading : MonoBehaviour
             if (stepIndex == 2)
             {
                 _this.currDownload = false;
+                _this.step = stepIndex;
                 _this.size.x = _this.stepWidth1;
                 _this.bar.sizeDelta = _this.size;
                 string version = PlayerPrefs.GetString("GameVersion", string.Empty);

@@ -34,6 +34,7 @@ namespace Tests
             typeof(AppConst).GetField("webServerUrl", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "");
             typeof(AppConst).GetField("dataCountUrl", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "");
             typeof(Network.HttpClient).GetField("currentHttpClient", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(SecBool).GetField("bigIndex", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0);
             typeof(CommunicationManager).GetField("SceneUpdate", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             AndroidDevice.UnityPlayer.currentActivity = new AndroidDevice.Activity();
             Engine.Reset();

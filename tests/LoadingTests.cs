@@ -45,8 +45,11 @@ namespace Tests
 
             List<float> widths = WidthsUntil(() => Engine.frameCount > 30);
             Assert.Equal(new float[] { 85, 299 }, widths);
+            for (int i = 0; i < 20; i++) Assert.False((SecBool)false);
+            Dispatch("Loading", 2);
+            Assert.Equal(new float[] { 422 }, WidthsUntil(() => Engine.frameCount > 45));
             Dispatch("Loading", 3);
-            Assert.Equal(new float[] { 299, 422, 668 }, WidthsUntil(() => Engine.frameCount > 60));
+            Assert.Equal(new float[] { 422, 668 }, WidthsUntil(() => Engine.frameCount > 60));
             Dispatch("Loading", 4);
             Assert.Equal(new float[] { 668, 791 }, WidthsUntil(() => Engine.frameCount > 90));
             Assert.Empty(Events);

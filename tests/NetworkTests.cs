@@ -143,6 +143,8 @@ namespace Tests
         [Fact]
         public void SocketEventsReachLuaThroughTheDispatchCommand()
         {
+            LuaFunction started = (LuaFunction)AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua).CallFunction("load", "return Network ~= nil")[0];
+            Assert.True(started.Invoke<bool>());
             NetworkManager.AddEvent(7, new ByteBuffer());
             Engine.Step(1);
             Assert.Contains(Debug.Messages, m => m.StartsWith("Network.OnSocket\t7\t"));
@@ -160,10 +162,12 @@ namespace Tests
             System.Uri uri = new System.Uri(server.BaseUrl);
             AppConst.SocketAddress = uri.Host;
             AppConst.SocketPort = uri.Port;
-            byte[] got = null;
+            byte[] got = null, got2 = null;
             net.SendMessage(new byte[] { 1, 2, 3 }, b => got = b);
-            Assert.True(WaitFor(() => got != null));
+            net.SendMessage(new byte[] { 5 }, b => got2 = b);
+            Assert.True(WaitFor(() => got != null && got2 != null));
             Assert.Equal(new byte[] { 1, 2, 3 }, got);
+            Assert.Equal(new byte[] { 5 }, got2);
         }
     }
 }

@@ -3,14 +3,16 @@ using UnityEngine;
 
 namespace LuaFramework {
     /// <summary>
-    /// Starts the game once the managers are in place: reads the server list, then runs
-    /// OnInitialize, which subclasses add to.
+    /// Starts the game once the managers are in place: keys the protected numbers, reads the
+    /// server list, then runs OnInitialize, which subclasses add to.
     /// </summary>
     public class GameManager : Manager {
         public static bool initialize = false;
 
         void Awake() {
             DontDestroyOnLoad(gameObject);
+            SecInt.Init();
+            SecLong.Init();
             StartCoroutine(OnStartUp());
         }
 
@@ -38,10 +40,11 @@ namespace LuaFramework {
         }
 
         /// <summary>
-        /// Starts Lua.
+        /// Starts Lua and the Lua side of the network.
         /// </summary>
         protected virtual void OnInitialize() {
             LuaManager.InitStart();
+            NetManager.OnInit();
             initialize = true;
         }
 

@@ -216,14 +216,12 @@ namespace LuaFramework
 
         public void SendMessage(byte[] bytes, System.Action<byte[]> callBack)
         {
-            messageCallBack = callBack;
             HTTPRequest request = new HTTPRequest(new Uri("http://" + AppConst.SocketAddress + ":" + AppConst.SocketPort), HTTPMethods.Post,
-                (req, resp) => messageCallBack(resp != null && resp.IsSuccess ? resp.Data : null));
+                (req, resp) => callBack(resp != null && resp.IsSuccess ? resp.Data : null));
             request.RawData = bytes;
             request.Send();
         }
 
-        private System.Action<byte[]> messageCallBack;
         /// <summary>
         /// Only a Finished state with a success status passes the body through; every other outcome
         /// reports err_code 10001.
