@@ -49,10 +49,13 @@ namespace welrofen
         }
         void onDeleteView(int id)
         {
-            // Only the view palette reacts. id is a child index, not the name.
+            // Only the view palette reacts. id is a child index; later icons take the next lower
+            // names, as their sections do.
             if (_type != ChangeType.view)
                 return;
             Destroy(transform.GetChild(id).gameObject);
+            for (int i = id + 1; i < transform.childCount; i++)
+                transform.GetChild(i).name = (i - 1).ToString();
         }
         //当数据加载完成后 给各个图标赋值图片
         protected virtual void OnLoadComplete(LuaTable data)

@@ -6,7 +6,7 @@ namespace welrofen
     /// <summary>
     /// 创建 传送门 和路 的图标
     /// </summary>
-    public class CreateIcon : MonoBehaviour
+    public class CreateIcon : DataView
     {
         /// <summary>
         /// 生成的类型

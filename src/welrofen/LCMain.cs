@@ -307,7 +307,7 @@ namespace welrofen {
             }
             str.Append("}\n" +
                 "LCLuaMain.BrickConfig =require(\"lua_data/JalvoLia/Configs/BrickConfig\") \n" +
-                "function LCLuaMain.GetLevel(lv)\n\treturn require(\"lua_data.JalvoLia.Configs.level_\"..lv)\nend\n\n" +
+                "function LCLuaMain.GetLevel(lv)\n\tpackage.loaded[\"lua_data.JalvoLia.Configs.level_\"..lv] = nil\n\treturn require(\"lua_data.JalvoLia.Configs.level_\"..lv)\nend\n\n" +
                 "function LCLuaMain.Levels()\n\treturn LCLuaMain.level, LCLuaMain.GetLevel, LCLuaMain.BrickConfig\nend\n\n" +
                 "function main() \n\treturn LCLuaMain\nend \nreturn LCLuaMain.level");
             FileUtil.WriteString(Application.dataPath + "/LuaFramework/Lua/lua_data/JalvoLia/Configs/LCLuaMain.lua", str.ToString());

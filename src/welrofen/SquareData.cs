@@ -737,8 +737,8 @@ namespace welrofen
             _lockData.Remove(_lockData[index]);
             _squareData.Remove(_squareData[index]);
             _posData.Remove(pos);
-            // Clears random flags for the deleted section's cells. Entries of later sections keep
-            // their old section number in z.
+            // Clears random flags for the deleted section's cells; those of later sections move
+            // down one section number in z.
             for (int i = 0; i < h; i++)
             {
                 for (int j = 0; j < w; j++)
@@ -747,14 +747,30 @@ namespace welrofen
                     removeRandom(vector3);
                 }
             }
+            for (int i = 0; i < _randomData.Count; i++)
+            {
+                if (_randomData[i].z > index) _randomData[i] -= Vector3.forward;
+            }
             GameValue.index = _mapData.Count - 1;
-           
+            removeView(index, h);
             
         }
 
-        private void removeView()
+        /// <summary>
+        /// Removes a section's cells; later sections take the next lower names and move up by its
+        /// height, on the board and in _posData.
+        /// </summary>
+        private void removeView(int index, int h)
         {
-            
+            Destroy(_content.GetChild(index).gameObject);
+            for (int i = index; i < _posData.Count; i++)
+            {
+                RectTransform tran = _content.GetChild(i + 1).GetComponent<RectTransform>();
+                tran.name = i.ToString();
+                tran.anchoredPosition += new Vector2(0, h * 45);
+                _posData[i] = new RectInt(_posData[i].x, _posData[i].y - h, _posData[i].width, _posData[i].height);
+            }
+            resetContentSize();
         }
         
         #region 创建地图

@@ -21,6 +21,7 @@ namespace welrofen {
             GameValue.onCreateView += addView;
             GameValue.onAddScrollSceneView += changeScrollSceneView;
             GameValue.onChangeView += OnChangeView;
+            GameValue.onDeleteView += OnDeleteView;
         }
 
         void OnDestroy() 
@@ -28,6 +29,7 @@ namespace welrofen {
             GameValue.onCreateView -= addView;
             GameValue.onAddScrollSceneView -= changeScrollSceneView;
             GameValue.onChangeView -= OnChangeView;
+            GameValue.onDeleteView -= OnDeleteView;
         }
 
         /// <summary>
@@ -44,6 +46,17 @@ namespace welrofen {
         {
             _targetData.Add(new List<Vector3>());
             resetView(_targetData.Count - 1);
+        }
+
+        /// <summary>
+        /// A deleted view's goals go with it, so later views keep theirs.
+        /// </summary>
+        void OnDeleteView(int index)
+        {
+            if (index < _targetData.Count)
+            {
+                _targetData.RemoveAt(index);
+            }
         }
 
         void OnChangeView(int index)
@@ -172,28 +185,25 @@ namespace welrofen {
         }
 
         /// <summary>
-        /// Writes level.levelTarget = {{{layer,id,count},...},...}, one inner table per view that
-        /// has goals; goals with count 0 are left out and types become game layers. Only a trailing
-        /// comma is removed, so no goals give {}.
+        /// Writes level.levelTarget = {{{layer,id,count},...},...}, one inner table per view, {}
+        /// for a view without goals; goals with count 0 are left out and types become game layers.
+        /// Only a trailing comma is removed, so no views give {}.
         /// </summary>
         public override void wairt(StringBuilder str)
         {
             str.Append("level.levelTarget = {");
             foreach (List<Vector3> list in _targetData)
             {
-                if (list.Count > 0)
+                str.Append("{");
+                foreach (Vector3 layer in list)
                 {
-                    str.Append("{");
-                    foreach (Vector3 layer in list)
+                    if (layer.z > 0)
                     {
-                        if (layer.z > 0)
-                        {
-                            str.Append("{").AppendFormat("{0},{1},{2}", GameValue.ToGameLayer((ChangeType)((int)layer.x)), (int)layer.y, (int)layer.z).Append("},");
-                        }
+                        str.Append("{").AppendFormat("{0},{1},{2}", GameValue.ToGameLayer((ChangeType)((int)layer.x)), (int)layer.y, (int)layer.z).Append("},");
                     }
-                    if (str[str.Length - 1] == ',') str.Remove(str.Length - 1, 1);
-                    str.Append("},");
                 }
+                if (str[str.Length - 1] == ',') str.Remove(str.Length - 1, 1);
+                str.Append("},");
             }
             if (str[str.Length - 1] == ',') str.Remove(str.Length - 1, 1);
             str.Append("}").AppendLine();
