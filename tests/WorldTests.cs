@@ -185,6 +185,13 @@ end";
             Assert.True(sound.isPlaying);
             Assert.Equal(0.8f, sound.volume);
             Assert.True(Get<RoleInteractiveData>("Town/fountain").getIsin());
+            Transform fountain = GameObject.Find("Town/fountain").transform;
+            fountain.position += new Vector3(2000, 0, 0);
+            Engine.Step(3);
+            Assert.Equal(0f, sound.volume);
+            fountain.position -= new Vector3(2000, 0, 0);
+            Engine.Step(3);
+            Assert.Equal(0.8f, sound.volume);
             Assert.True(Engine.RunUntil(() => GameObject.Find("Soundeff") == null, 60));
         }
 

@@ -24,6 +24,20 @@ namespace LuaFramework {
         }
 
         /// <summary>
+        /// Each frame a sound with an interactive object plays at its own volume while that object
+        /// is on camera, and at 0 while it is not. Sounds destroyed with their scene are dropped.
+        /// </summary>
+        void Update() {
+            sounds.RemoveAll(go => go == null);
+            foreach (GameObject go in sounds) {
+                soundeff sound = go.GetComponent<soundeff>();
+                if (sound.GetSoungObj() != null) {
+                    sound.SetVolum(sound.GetSoungObj().getIsin() ? sound.sValue() : 0);
+                }
+            }
+        }
+
+        /// <summary>
         /// Loops the music Resources "Sound/name" when canPlay, else stops the music.
         /// </summary>
         public void PlayBacksound(string name, bool canPlay) {
