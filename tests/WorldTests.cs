@@ -118,10 +118,14 @@ end";
             Assert.Equal(new Vector2(100, 50), (Vector2)tom.transform.position);
             Assert.Equal(1, arrived);
             Assert.Equal(270f, tom.GetComponent<PlayerRole>().skin.transform.localEulerAngles.y, 3);
+            tom.setTargetReachedAction(() => arrived++);
+            tom.Move(new Vector2(100, 50));
+            Engine.Step(2);
+            Assert.Equal(2, arrived);
             tom.Move(new Vector2(100, 150));
             Engine.Step(40);
             Assert.Equal(new Vector2(100, 150), (Vector2)tom.transform.position);
-            Assert.Equal(1, arrived);
+            Assert.Equal(2, arrived);
         }
 
         [Fact]

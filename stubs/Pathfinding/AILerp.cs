@@ -1,7 +1,7 @@
 // Stand-in for the project's modified copy of A*'s AILerp (global namespace): a mover that asks
 // its Seeker for a path to targetPosition (or to target, when set), every repathRate seconds
 // while canSearch, and moves along it at speed units per second each frame while canMove,
-// turning to face the way it goes when enableRotation. On reaching the end it calls
+// turning to face the way it goes when enableRotation. On reaching the end of each path it calls
 // OnTargetReached once.
 using Pathfinding;
 using UnityEngine;
@@ -100,16 +100,10 @@ public class AILerp : VersionedMonoBehaviour
     public virtual void OnPathComplete(Path _p)
     {
         if (_p == null || _p.error || _p.vectorPath.Count == 0) return;
-        Vector3 end = _p.vectorPath[_p.vectorPath.Count - 1];
-        // A new path to the point already reached does not count as a new arrival.
-        bool sameEnd = m_Path != null && m_Notified && (m_Path.vectorPath[m_Path.vectorPath.Count - 1] - end).magnitude < 1e-3f;
         m_Path = _p;
         m_Segment = 0;
-        if (!sameEnd)
-        {
-            m_TargetReached = false;
-            m_Notified = false;
-        }
+        m_TargetReached = false;
+        m_Notified = false;
     }
 
     public void ReleasePath()
