@@ -87,9 +87,10 @@ namespace Example
                     LuaHelper.GetEventManager().Dispatch(words[1], words.Skip(2).ToArray<object>());
                     break;
                 case "lua":
-                    string chunk = Path.Combine(Path.GetTempPath(), "example-chunk.lua");
+                    string chunk = Path.Combine(Path.GetTempPath(), "example-chunk-" + Environment.ProcessId + ".lua");
                     File.WriteAllText(chunk, line.Substring(4));
-                    AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua).DoFile(chunk);
+                    try { AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua).DoFile(chunk); }
+                    finally { File.Delete(chunk); }
                     break;
                 case "gesture":
                     GameObject picked = words.Length > 4 ? Find(words[4]) : null;
@@ -118,6 +119,9 @@ namespace Example
                     break;
                 case "where":
                     Where(Find(words[1]));
+                    break;
+                case "move":
+                    Find(words[1]).transform.position = new Vector3(float.Parse(words[2]), float.Parse(words[3]), words.Length > 4 ? float.Parse(words[4]) : 0);
                     break;
                 case "pref":
                     Console.WriteLine(words[1] + " = " + (PlayerPrefs.HasKey(words[1]) ? PlayerPrefs.GetString(words[1], PlayerPrefs.GetInt(words[1]).ToString()) : "(none)"));
@@ -155,10 +159,14 @@ namespace Example
             ExecuteEvents.ExecuteHierarchy(go, data, ExecuteEvents.pointerClickHandler);
         }
 
-        /// <summary>Prints an object's world position and rotation, and its sound if it plays one.</summary>
+        /// <summary>Prints an object's world position, rotation and local scale, the alpha of its
+        /// CanvasGroup, Graphic or SpriteRenderer, and its sound if it plays one.</summary>
         static void Where(GameObject go)
         {
-            StringBuilder sb = new StringBuilder(go.name + " at " + go.transform.position + " rotation " + go.transform.eulerAngles);
+            Vector3 s = go.transform.localScale;
+            StringBuilder sb = new StringBuilder(go.name + " at " + go.transform.position + " rotation " + go.transform.eulerAngles + FormattableString.Invariant($" scale ({s.x}, {s.y}, {s.z})"));
+            float? alpha = go.GetComponent<CanvasGroup>()?.alpha ?? go.GetComponent<Graphic>()?.color.a ?? go.GetComponent<SpriteRenderer>()?.color.a;
+            if (alpha != null) sb.Append(FormattableString.Invariant($" alpha {alpha}"));
             foreach (AudioSource a in go.GetComponents<AudioSource>())
                 sb.Append(" sound " + (a.clip != null ? a.clip.name : "none") + " volume " + a.volume + (a.isPlaying ? " playing" : " stopped"));
             Console.WriteLine(sb);

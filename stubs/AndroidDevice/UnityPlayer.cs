@@ -41,8 +41,9 @@ namespace AndroidDevice
     {
         /// <summary>The object the SDK answers to: the loading panel.</summary>
         public string messageReceiver = "GameLoading";
-        /// <summary>What the age-gate check answers: "1" asks for the age gate, "0" does not.</summary>
-        public string ageGateAnswer = "0";
+        /// <summary>What the age-gate check answers: "1" asks for the age gate, "0" does not; the
+        /// environment variable DEVICE_AGE_GATE sets it for a run (default "0").</summary>
+        public string ageGateAnswer = Environment.GetEnvironmentVariable("DEVICE_AGE_GATE") ?? "0";
 
         /// <summary>The SIM/locale country the device reports.</summary>
         public string countryInfo = "US";
