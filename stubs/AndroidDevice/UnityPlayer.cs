@@ -52,7 +52,7 @@ namespace AndroidDevice
         public readonly List<string> calls = new List<string>();
 
         /// <summary>Products bought: id -> paid. No store is reached, so a purchase stays unpaid
-        /// unless the host marks it paid.</summary>
+        /// unless a test marks it paid.</summary>
         public readonly Dictionary<string, bool> purchases = new Dictionary<string, bool>();
 
         /// <summary>Privacy answers: no ePrivacy or "provi" consent is set on the device.</summary>
