@@ -72,6 +72,18 @@ namespace Example
                 case "press":
                     Input.PressMouseButton();
                     break;
+                case "mouse":
+                    // mouse x y [x y ...]: presses at the first screen point, drags a frame to each
+                    // next one, then releases (the engine sends OnMouseDown/Drag/Up).
+                    for (int i = 1; i + 1 < words.Length; i += 2)
+                    {
+                        Input.mousePosition = new Vector3(float.Parse(words[i], System.Globalization.CultureInfo.InvariantCulture), float.Parse(words[i + 1], System.Globalization.CultureInfo.InvariantCulture), 0);
+                        if (i == 1) Input.PressMouseButton();
+                        Frames(1);
+                    }
+                    Input.ReleaseMouseButton();
+                    Frames(1);
+                    break;
                 case "click":
                     Click(Find(words[1]));
                     break;
@@ -187,6 +199,7 @@ namespace Example
                 if (c is TMPro.TMP_Text tmp) sb.Append(" text=\"" + tmp.text + "\"");
                 else if (c is Text txt) sb.Append(" text=\"" + txt.text + "\"");
                 else if (c is InputField input) sb.Append(" input=\"" + input.text + "\"");
+                else if (c is SpriteRenderer sr && sr.material.color.a != 1f) sb.Append(" alpha=" + sr.material.color.a.ToString("0.00"));
             }
             Console.WriteLine(sb);
             for (int i = 0; i < t.childCount; i++) Print(t.GetChild(i), depth + 1);

@@ -2253,4 +2253,58 @@ public partial class DelegateFactory
 	{
 		ToLua.Push(L, o);
 	}
+
+	class BraroRel_Plot_PlotEvent_PlayDeleagte_Event : LuaDelegate
+	{
+		public BraroRel_Plot_PlotEvent_PlayDeleagte_Event(LuaFunction func) : base(func) { }
+		public BraroRel_Plot_PlotEvent_PlayDeleagte_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+
+		public void Call(string param0, bool param1)
+		{
+			func.Call<string, bool>(param0, param1);
+		}
+
+		public void CallWithSelf(string param0, bool param1)
+		{
+			func.Call<LuaTable, string, bool>(self, param0, param1);
+		}
+	}
+
+	public BraroRel.Plot.PlotEvent.PlayDeleagte BraroRel_Plot_PlotEvent_PlayDeleagte(LuaFunction func, LuaTable self, bool flag)
+	{
+		if (func == null)
+		{
+			if (plotEventPlay == null)
+			{
+				plotEventPlay = (string param0, bool param1) => { };
+			}
+
+			return plotEventPlay;
+		}
+
+		if (!flag)
+		{
+			BraroRel_Plot_PlotEvent_PlayDeleagte_Event target = new BraroRel_Plot_PlotEvent_PlayDeleagte_Event(func);
+			BraroRel.Plot.PlotEvent.PlayDeleagte result = target.Call;
+			target.method = result.Method;
+			return result;
+		}
+		else
+		{
+			BraroRel_Plot_PlotEvent_PlayDeleagte_Event target = new BraroRel_Plot_PlotEvent_PlayDeleagte_Event(func, self);
+			BraroRel.Plot.PlotEvent.PlayDeleagte result = target.CallWithSelf;
+			target.method = result.Method;
+			return result;
+		}
+	}
+
+	bool Check_BraroRel_Plot_PlotEvent_PlayDeleagte(IntPtr L, int pos)
+	{
+		return TypeChecker.CheckDelegateType(typeof(BraroRel.Plot.PlotEvent.PlayDeleagte), L, pos);
+	}
+
+	void Push_BraroRel_Plot_PlotEvent_PlayDeleagte(IntPtr L, BraroRel.Plot.PlotEvent.PlayDeleagte o)
+	{
+		ToLua.Push(L, o);
+	}
 }

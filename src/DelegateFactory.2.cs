@@ -111,9 +111,10 @@ public partial class DelegateFactory
         // This is the only Add call written without a space before the constructor. The call
         // itself is the same as the others.
         dict.Add(typeof(System.Action<UnityEngine.AssetBundle>),new DelegateFactory.DelegateCreate(factory.System_Action_UnityEngine_AssetBundle));
-        // The last entry in each of the four blocks. A new type goes at the end of every block so
+        // The last entries in each of the four blocks. A new type goes at the end of every block so
         // the lists stay easy to compare line by line.
         dict.Add(typeof(System.Action<System.Int32, System.Int32>), new DelegateFactory.DelegateCreate(factory.System_Action_int_int));
+        dict.Add(typeof(BraroRel.Plot.PlotEvent.PlayDeleagte), new DelegateFactory.DelegateCreate(factory.BraroRel_Plot_PlotEvent_PlayDeleagte));
 
         // DelegateTraits<T> is a generic class, so each closed T gets its own static slot. Init
         // stores a creator for that one type, and the code reaches it without a dictionary lookup.
@@ -210,6 +211,7 @@ public partial class DelegateFactory
         // Two-argument Action<int, int>. This is a different type from Action<int> registered
         // earlier.
         LuaInterface.DelegateTraits<System.Action<System.Int32, System.Int32>>.Init(new DelegateFactory.DelegateCreate(factory.System_Action_int_int));
+        LuaInterface.DelegateTraits<BraroRel.Plot.PlotEvent.PlayDeleagte>.Init(new DelegateFactory.DelegateCreate(factory.BraroRel_Plot_PlotEvent_PlayDeleagte));
 
         // TypeTraits<T>.Init is given a check method for each type, not a creator. The check
         // decides whether a value passed from a script can be accepted as that delegate type,
@@ -299,6 +301,7 @@ public partial class DelegateFactory
         LuaInterface.TypeTraits<System.Action<UnityEngine.Object>>.Init(factory.Check_System_Action_UnityEngine_Object);
         LuaInterface.TypeTraits<System.Action<UnityEngine.AssetBundle>>.Init(factory.Check_System_Action_UnityEngine_AssetBundle);
         LuaInterface.TypeTraits<System.Action<System.Int32, System.Int32>>.Init(factory.Check_System_Action_int_int);
+        LuaInterface.TypeTraits<BraroRel.Plot.PlotEvent.PlayDeleagte>.Init(factory.Check_BraroRel_Plot_PlotEvent_PlayDeleagte);
 
         // StackTraits<T>.Push is assigned directly rather than through Init. Running Register
         // again replaces the previous value in each slot. Push covers the opposite direction from
@@ -386,8 +389,9 @@ public partial class DelegateFactory
         LuaInterface.StackTraits<F.events.EventTriggerListener.BaseEventDelegate>.Push = factory.Push_F_events_EventTriggerListener_BaseEventDelegate;
         LuaInterface.StackTraits<System.Action<UnityEngine.Object>>.Push = factory.Push_System_Action_UnityEngine_Object;
         LuaInterface.StackTraits<System.Action<UnityEngine.AssetBundle>>.Push = factory.Push_System_Action_UnityEngine_AssetBundle;
-        // Final push entry. Each of the four blocks ends with Action<int, int>, so all four lists
-        // have the same length and order.
+        // Final push entries. Each of the four blocks ends with Action<int, int> and
+        // PlotEvent.PlayDeleagte, so all four lists have the same length and order.
         LuaInterface.StackTraits<System.Action<System.Int32, System.Int32>>.Push = factory.Push_System_Action_int_int;
+        LuaInterface.StackTraits<BraroRel.Plot.PlotEvent.PlayDeleagte>.Push = factory.Push_BraroRel_Plot_PlotEvent_PlayDeleagte;
     }
 }

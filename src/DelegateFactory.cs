@@ -196,6 +196,8 @@ public partial class DelegateFactory
 
 	private static Action<int, int> actionIntInt = null;
 
+	private static BraroRel.Plot.PlotEvent.PlayDeleagte plotEventPlay = null;
+
 	/// <summary>
 	/// Single public entry point for this class; it takes no arguments and only forwards to
 	/// Register, so call it once at game start before script code asks for any of these delegate

@@ -10,6 +10,9 @@ public static class LuaBinder
         L.BeginModule(null);
         FileUtilWrap.Register(L);
         AILerpWrap.Register(L);
+        PlayerWrap.Register(L);
+        TouchInteractionWrap.Register(L);
+        ElementWrap.Register(L);
         LocalNotificationWrap.Register(L);
         RoleInteractiveDataWrap.Register(L);
         L.BeginModule("RoleInteractiveData");
@@ -23,6 +26,8 @@ public static class LuaBinder
         UnityEngine_ObjectWrap.Register(L);
         UnityEngine_GameObjectWrap.Register(L);
         UnityEngine_ComponentWrap.Register(L);
+        UnityEngine_ResourcesWrap.Register(L);
+        UnityEngine_AnimationWrap.Register(L);
         L.EndModule();
         L.BeginModule("TMPro");
         TMPro_TMP_TextWrap.Register(L);
@@ -37,6 +42,11 @@ public static class LuaBinder
         L.EndModule();
         L.BeginModule("JalvoLia");
         JalvoLia_GameValueWrap.Register(L);
+        JalvoLia_ViewFactoryWrap.Register(L);
+        L.BeginModule("view");
+        JalvoLia_view_LuaGetComponentWrap.Register(L);
+        JalvoLia_view_SquareContainerWrap.Register(L);
+        L.EndModule();
         L.EndModule();
         L.BeginModule("HedgehogTeam");
         L.BeginModule("EasyTouch");
@@ -58,10 +68,13 @@ public static class LuaBinder
         L.EndModule();
         L.BeginModule("Equip");
         BraroRel_Equip_RoleWrap.Register(L);
+        BraroRel_Equip_EquipmentTimeLineWrap.Register(L);
+        BraroRel_Equip_RandomLoopPlayWrap.Register(L);
         L.EndModule();
         L.BeginModule("Plot");
         BraroRel_Plot_PlotEventWrap.Register(L);
         BraroRel_Plot_PlotAnimationWrap.Register(L);
+        BraroRel_Plot_PlotConfigWrap.Register(L);
         L.EndModule();
         L.EndModule();
         L.EndModule();

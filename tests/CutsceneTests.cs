@@ -91,8 +91,10 @@ function Chunk.run(tl)
     tl:toBuildingFinishBack(function() Got[#Got + 1] = 'building' end)
     tl:toCompleteBack(function() Got[#Got + 1] = 'complete' end)
     tl:toEndBack(function() Got[#Got + 1] = 'end'; tl:End() end)
+    tl:createPlotObject({ 'prefabs/BraroRel/Props/kite' })
     tl:Play()
 end", tl);
+            Assert.NotNull(tl.transform.Find("prop_p/kite"));
             Engine.Step(3);
             GameObject ben = GameObject.Find("RoleManager/ben_p");
             Assert.Same(ben.GetComponent<Animator>(), Bound(pd, "ben"));

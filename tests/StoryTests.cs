@@ -34,7 +34,7 @@ namespace Tests
             GameObject boy = GameObject.Find("boy");
             Transform seat2 = carousel.transform.Find("seat2"), seat3 = carousel.transform.Find("seat3");
             Assert.Same(seat2, boy.transform.parent);
-            Assert.Null(GameObject.Find("Queue"));
+            Assert.Null(GameObject.Find("Queue/boy_p"));
             Assert.True(seat3.gameObject.activeSelf);
             Engine.Step(2);
             Assert.True(boy.transform.Find("boy_skin").GetComponent<Animation>()["youke_boy_ride"].enabled);
@@ -42,9 +42,74 @@ namespace Tests
             Engine.Step(70);
             Assert.Equal(new[] { "eventBack 0 False", "eventBack 0 True", "eventBack 1 False", "eventBack 1 True" }, Logged("eventBack"));
             Assert.NotEmpty(Logged("stopBack"));
-            Assert.Same(GameObject.Find("Queue").transform, boy.transform.parent);
+            Assert.Same(GameObject.Find("Queue/boy_p").transform, boy.transform.parent);
             Assert.True(seat2.gameObject.activeSelf);
             Assert.Equal(0, seat2.childCount);
+        }
+
+        [Fact]
+        public void LuaStopsTheRideSeatsTwoVisitorsAndStopsThemBackToTheirHolders()
+        {
+            GameObject carousel = EquipmentScene.Build();
+            Engine.Step(2);
+            GameObject boy = GameObject.Find("boy"), girl = GameObject.Find("Queue/girl_p/girl");
+            Transform seat2 = carousel.transform.Find("seat2"), seat3 = carousel.transform.Find("seat3");
+            Lua(@"
+Stops = 0
+function Chunk.run(etl, boy, girl)
+    Chunk.etl = etl
+    etl.stopBack = function() Stops = Stops + 1 end
+    etl:stop()
+    etl:use(boy)
+    etl:use(girl)
+    etl:play()
+end
+function Chunk.stop() Chunk.etl:stop() return Stops end", carousel.GetComponent<EquipmentTimeLine>(), boy, girl);
+            Assert.Same(seat2, boy.transform.parent);
+            Assert.Same(seat3, girl.transform.parent);
+            Assert.Null(GameObject.Find("Queue/girl_p"));
+            Engine.Step(2);
+            Assert.True(boy.transform.Find("boy_skin").GetComponent<Animation>()["youke_boy_ride"].enabled);
+
+            Assert.Equal(2.0, Util.CallMethod("Chunk", "stop")[0]);
+            Assert.Same(GameObject.Find("Queue/boy_p").transform, boy.transform.parent);
+            Assert.Same(GameObject.Find("Queue/girl_p").transform, girl.transform.parent);
+            Assert.Equal(0, seat2.childCount + seat3.childCount);
+        }
+
+        [Fact]
+        public void LuaJumpsPausesAndResumesThePlotSceneWhoseLoaderLoadsHangsAndMapsFromResources()
+        {
+            PlotConfig config = PlotScene.Build().GetComponent<PlotConfig>();
+            Engine.Step(1);
+            Transform tree = config.transform.Find("tree");
+            Animation dog = config.transform.Find("dog").GetComponent<Animation>();
+            GameObject balloon = config.transform.Find("balloon").gameObject;
+            Lua(@"
+function Chunk.run(config) Chunk.config = config config:jumpTargetFrame(57) end
+function Chunk.pause()
+    Chunk.config:trigger('Plot_Story/tree/branch/apple@to')
+    Chunk.config:trigger('wave')
+    Chunk.config:setOpenState(true)
+    Chunk.config:pauseAni('')
+end
+function Chunk.resume() Chunk.config:resumeAni() end", config);
+            // The jump passes the dialogue; the hang event at 2 s hangs an apple on the branch.
+            Engine.Step(5);
+            Assert.Empty(Logged("dialogue"));
+            Transform apple = tree.Find("branch/apple");
+            Assert.NotNull(apple);
+
+            Util.CallMethod("Chunk", "pause");
+            Assert.Same(tree, apple.parent);
+            Engine.Step(1);
+            Assert.True(dog["wave"].enabled);
+            Engine.Step(60);
+            Assert.Empty(Logged("building"));
+            Util.CallMethod("Chunk", "resume");
+            Engine.Step(60);
+            Assert.Equal(new[] { "building finished", "complete", "end" }, Debug.Messages.Where(m => !m.StartsWith(">>")).ToArray());
+            Assert.True(balloon == null);
         }
 
         [Fact]

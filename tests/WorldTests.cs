@@ -103,6 +103,29 @@ end";
         }
 
         [Fact]
+        public void LuaMovesTwoRolesFlashesATappablePartAndHidesAPreview()
+        {
+            WorldScene.Build();
+            Engine.Step(1);
+            Lua(@"
+Arrived = {}
+function Chunk.run(tom, ben, bench, element)
+    tom:setTargetReachedAction(function() Arrived[#Arrived + 1] = 'tom' end)
+    ben:setTargetReachedAction(function() Arrived[#Arrived + 1] = 'ben' end)
+    tom:Move({ x = -100, y = -100 })
+    ben:Move({ x = 200, y = 0 })
+    bench.IsFlash = true
+    element:SetPreviewObjActive(false)
+end", Get<Player>("Town/RoleManager/tom"), Get<Player>("Town/RoleManager/ben"), Get<TouchInteraction>("Town/block/group/bench"), Get<Element>("Town/block/group"));
+            Engine.Step(90);
+            Assert.Equal(new Vector2(-100, -100), (Vector2)GameObject.Find("Town/RoleManager/tom").transform.position);
+            Assert.Equal(new Vector2(200, 0), (Vector2)GameObject.Find("Town/RoleManager/ben").transform.position);
+            Assert.Equal(new object[] { "tom", "ben" }, ((LuaTable)Lua("function Chunk.run() return Arrived end")[0]).ToArray());
+            Assert.True(Get<SpriteRenderer>("Town/block/group/bench").material.color.a > 1.1f);
+            Assert.Null(GameObject.Find("Town/block/group/preview"));
+        }
+
+        [Fact]
         public void TheRoleWalksToItsTargetFacesAndRunsTheArrivalActionOnce()
         {
             WorldScene.Build();

@@ -18,7 +18,8 @@ namespace Example
         public static readonly string[] RoleNames = { "ben", "hank", "tom", "angela" };
 
         /// <summary>The start: the boot, the roles and cutscene "Plot_001": ben waves, dialogue d1,
-        /// bubble b1 over tom, building finished with a star effect, end.</summary>
+        /// bubble b1 over tom, building finished with a star effect, end; and a prop placeholder
+        /// "prop_p" (a delayed PlotObject) for the prop Lua names (createPlotObject).</summary>
         public static GameObject Build()
         {
             Boot();
@@ -38,6 +39,7 @@ namespace Example
             Set(tl, "_dialogueIDS", new[] { "d1" });
             Set(tl, "_dialogueTime", new double[] { 1 });
             Set(tl, "_dialogueEndTime", new double[] { 2 });
+            Set(Child(tl.gameObject, "prop_p", false).AddComponent<PlotObject>(), "_isDelay", true);
             tl.gameObject.SetActive(true);
             return tl.gameObject;
         }

@@ -9,20 +9,21 @@ namespace Example
     /// <summary>
     /// A role on an equipment point: the "Carousel" (EquipmentTimeLine and its PlayableDirector)
     /// with seats seat1 (taken by a rider), seat2 and seat3, each bound to its track, and the
-    /// visitor "boy" (a Role with skin boy_skin) waiting in "Queue". The timeline, built in code,
-    /// sends events 0 (0-1 s) and 1 (1-2 s) and plays the visitor's "ride" clip on seat2.
+    /// visitors "boy" and "girl" (Roles with skins boy_skin, girl_skin) waiting in "Queue", each
+    /// in a holder (boy_p, girl_p) that is hidden while its visitor rides. The timeline, built in
+    /// code, sends events 0 (0-1 s) and 1 (1-2 s) and plays the visitor's "ride" clip on seat2.
     /// </summary>
     public static class EquipmentScene
     {
-        /// <summary>The start: the boot and the scene; then what the Lua layer does (the carousel
-        /// has no binding): its callbacks, here printing, use(boy) and play().</summary>
+        /// <summary>The start: the boot and the scene; then a first ride: its callbacks, here
+        /// printing, use(boy) and play(). Lua seats, plays and stops the later rides.</summary>
         public static GameObject Build()
         {
             Boot();
             EquipmentTimeLine etl = Carousel();
             etl.eventBack = (index, isEnd) => Debug.Log("eventBack " + index + " " + isEnd);
             etl.stopBack = () => Debug.Log("stopBack");
-            etl.use(GameObject.Find("Queue/boy"));
+            etl.use(GameObject.Find("Queue/boy_p/boy"));
             etl.play();
             return etl.gameObject;
         }
@@ -30,10 +31,13 @@ namespace Example
         public static EquipmentTimeLine Carousel()
         {
             GameObject queue = Root("Queue");
-            GameObject boy = Child(queue, "boy", false);
-            Role role = boy.AddComponent<Role>();
-            Set(role, "_path", "boy");
-            Set(role, "_skin", Child(boy, "boy_skin", false).AddComponent<Animation>());
+            foreach (string name in new[] { "boy", "girl" })
+            {
+                GameObject visitor = Child(Child(queue, name + "_p", false), name, false);
+                Role role = visitor.AddComponent<Role>();
+                Set(role, "_path", name);
+                Set(role, "_skin", Child(visitor, name + "_skin", false).AddComponent<Animation>());
+            }
             queue.SetActive(true);
 
             GameObject root = Root("Carousel");

@@ -13,8 +13,8 @@ namespace Example
     /// </summary>
     public static class PlotScene
     {
-        /// <summary>The start: the boot and the scene, with the callbacks the Lua layer would set
-        /// (PlotConfig has no binding), here printing; the end callback ends the scene.</summary>
+        /// <summary>The start: the boot and the scene, with the callbacks the Lua layer would set,
+        /// here printing; the end callback ends the scene.</summary>
         public static GameObject Build()
         {
             Boot();

@@ -14,9 +14,10 @@ namespace Example
     /// <summary>
     /// The town after the boot (the boot scene is built first, for the managers and Lua): an
     /// orthographic main camera, the A* object, a "SetOrder" building, the role "tom" that
-    /// PlayerManager walks to (100,150), the interactive object "fountain" (a sprite), a block with
-    /// one group and its tappable part, the river, a plot whose timeline plays a SoundPoint for the
-    /// fountain, Outback and the intro video (VedioCamera on a MediaPlayer, intro_5.mp4).
+    /// PlayerManager walks to (100,150) and the role "ben" standing at (200,-200), the interactive
+    /// object "fountain" (a sprite), a block with one group and its tappable part, the river, a
+    /// plot whose timeline plays a SoundPoint for the fountain, Outback and the intro video
+    /// (VedioCamera on a MediaPlayer, intro_5.mp4).
     /// </summary>
     public static class WorldScene
     {
@@ -43,6 +44,7 @@ namespace Example
             GameObject roles = Child(town, "RoleManager", false);
             Player tom = Role(roles, "tom", Vector3.zero);
             tom.gameObject.AddComponent<PlayerManager>();
+            Role(roles, "ben", new Vector3(200, -200, 0));
 
             GameObject fountain = Child(town, "fountain", false);
             fountain.transform.position = new Vector3(-100, 50, 0);

@@ -2,8 +2,9 @@
 // src/Resources/: .txt/.bytes/.json give a TextAsset, .prefab a GameObject built from the component
 // type names listed one a line (a SpriteRenderer gets a blank Sprite; "Type field=path" also sets
 // the component's field to the asset at that Resources path, e.g. "F.Anim.ClipBehaviour
-// clip=Anims/x"), .wav a blank AudioClip whose length is the number in its name (else 1 s), .png
-// a blank Texture2D/Sprite, .anim a legacy AnimationClip from "length 1.5" and optional
+// clip=Anims/x", and "Type property=x,y" a Vector2 property, e.g. "BoxCollider2D size=2,1"),
+// .wav a blank AudioClip whose length is the number in its name (else 1 s), .png a blank
+// Texture2D/Sprite, .anim a legacy AnimationClip from "length 1.5" and optional
 // "frameRate 30", "wrapMode Loop" and "event <time> <function> [arg]" lines. No file gives null.
 // An AssetBundle is a zip archive of such placeholder files.
 using System;
@@ -219,6 +220,13 @@ namespace UnityEngine
                 {
                     int eq = words[i].IndexOf('=');
                     System.Reflection.FieldInfo f = eq > 0 ? t.GetField(words[i].Substring(0, eq), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic) : null;
+                    System.Reflection.PropertyInfo p = f == null && eq > 0 ? t.GetProperty(words[i].Substring(0, eq)) : null;
+                    if (p != null && p.PropertyType == typeof(Vector2))
+                    {
+                        float[] xy = words[i].Substring(eq + 1).Split(',').Select(v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                        p.SetValue(c, new Vector2(xy[0], xy[1]));
+                        continue;
+                    }
                     if (f == null) { Debug.LogWarning("Prefab " + name + ": no field " + words[i]); continue; }
                     f.SetValue(c, Load(words[i].Substring(eq + 1), f.FieldType));
                 }

@@ -1,7 +1,10 @@
 // Stand-in for Unity's 2D physics, triggers only: each frame before Update, enabled colliders on
 // active objects whose world boxes overlap, one of them a trigger, send OnTriggerEnter2D, then
 // OnTriggerStay2D while they overlap, and OnTriggerExit2D when they part or one is disabled.
-// No bodies, forces or collisions.
+// No bodies, forces or collisions. The mouse, as Unity's SendMouseEvents: when the button goes
+// down, the nearest collider on the ray of the first camera through the mouse that meets one gets
+// OnMouseDown; it then gets OnMouseDrag each frame while the button is held, and OnMouseUp when
+// it is released.
 using System;
 using System.Collections.Generic;
 
@@ -27,10 +30,51 @@ namespace UnityEngine
 
         static readonly HashSet<KeyValuePair<Collider2D, Collider2D>> s_Touching = new HashSet<KeyValuePair<Collider2D, Collider2D>>();
 
+        static Collider2D s_MouseDown;
+
         static Collider2D()
         {
-            Engine.Resetting += () => s_Touching.Clear();
+            Engine.Resetting += () => { s_Touching.Clear(); s_MouseDown = null; Input.s_DownFrame = Input.s_UpFrame = -1; };
             Engine.Physics += Step;
+            Engine.Physics += SendMouseEvents;
+        }
+
+        static void SendMouseEvents()
+        {
+            if (Input.GetMouseButtonDown(0))
+            {
+                s_MouseDown = UnderMouse();
+                if (s_MouseDown) Tell(s_MouseDown, null, "OnMouseDown");
+            }
+            else if (Input.s_UpFrame == Engine.frameCount)
+            {
+                if (s_MouseDown) Tell(s_MouseDown, null, "OnMouseUp");
+                s_MouseDown = null;
+            }
+            else if (s_MouseDown) Tell(s_MouseDown, null, "OnMouseDrag");
+        }
+
+        static Collider2D UnderMouse()
+        {
+            Vector3 p = Input.mousePosition;
+            foreach (Camera cam in Object.FindObjectsOfType<Camera>())
+            {
+                Rect r = cam.rect;
+                if (!cam.enabled || p.x < r.x * Screen.width || p.x > (r.x + r.width) * Screen.width || p.y < r.y * Screen.height || p.y > (r.y + r.height) * Screen.height) continue;
+                Vector3 o = cam.ScreenToWorldPoint(new Vector3(p.x, p.y, 0f)), d = cam.ScreenToWorldPoint(new Vector3(p.x, p.y, 1f)) - o;
+                Collider2D best = null;
+                float bestT = float.MaxValue;
+                foreach (Collider2D c in Object.FindObjectsOfType<Collider2D>())
+                {
+                    if (!c.Live || d.z == 0f) continue;
+                    float t = (c.transform.position.z - o.z) / d.z;
+                    Vector3 hit = o + d * t;
+                    c.Box(out Vector2 min, out Vector2 max);
+                    if (t >= 0f && t < bestT && hit.x >= min.x && hit.x <= max.x && hit.y >= min.y && hit.y <= max.y) { best = c; bestT = t; }
+                }
+                if (best != null) return best;
+            }
+            return null;
         }
 
         internal static void Step()

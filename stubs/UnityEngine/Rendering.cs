@@ -24,9 +24,11 @@ namespace UnityEngine
     public sealed class Input
     {
         public static Vector3 mousePosition { get; set; }
-        internal static int s_DownFrame = -1;
-        /// <summary>Host side: the button went down this frame.</summary>
+        internal static int s_DownFrame = -1, s_UpFrame = -1;
+        /// <summary>Host side: the button goes down in the next frame and is held until released.</summary>
         public static void PressMouseButton() { s_DownFrame = Engine.frameCount + 1; }
+        /// <summary>Host side: the button comes up in the next frame.</summary>
+        public static void ReleaseMouseButton() { s_UpFrame = Engine.frameCount + 1; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && s_DownFrame == Engine.frameCount; }
     }
 

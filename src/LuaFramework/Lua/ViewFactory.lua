@@ -1,10 +1,10 @@
 -- The Lua view loader: the story code calls ViewFactory.load(path, nil) for a prefab or a clip
--- holder. No view is held on the Lua side here, so it answers nil and the callers that have a
--- Resources fallback load from there.
+-- holder, and instantiates what it gets. It answers the asset at that Resources path, or nil
+-- where there is none, and the callers that have a Resources fallback of their own try it.
 ViewFactory = {}
 
 function ViewFactory.load(path, parent)
-    return nil
+    return UnityEngine.Resources.Load(path)
 end
 
 return ViewFactory
