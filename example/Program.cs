@@ -27,6 +27,7 @@ namespace Example
             { "PlotScene", PlotScene.Build },
             { "Creator", CreatorScene.Start },
             { "EliminateGame", EliminateScene.Start },
+            { "Ui", UiScene.Build },
         };
 
         public static int Main(string[] args)
@@ -187,6 +188,9 @@ namespace Example
                 if (c is TMPro.TMP_Text tmp) sb.Append(" text=\"" + tmp.text + "\"");
                 else if (c is Text txt) sb.Append(" text=\"" + txt.text + "\"");
                 else if (c is InputField input) sb.Append(" input=\"" + input.text + "\"");
+                else if (c is SpriteRenderer sr) sb.Append(" alpha=" + sr.color.a + " order=" + sr.sortingOrder);
+                else if (c is CanvasGroup group) sb.Append(" alpha=" + group.alpha);
+                else if (c is Camera cam) sb.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, " viewport=({0:F4}, {1:F4})", cam.rect.x, cam.rect.y));
             }
             Console.WriteLine(sb);
             for (int i = 0; i < t.childCount; i++) Print(t.GetChild(i), depth + 1);

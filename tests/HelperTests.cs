@@ -241,6 +241,52 @@ namespace Tests
         }
 
         [Fact]
+        public void LuaDrivesTheUiHelpersOfTheUiStart()
+        {
+            UiScene.Build();
+            Engine.Step(1);
+            LuaManager lua = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
+            ((LuaFunction)lua.CallFunction("load", @"
+Got = {}
+UiTest = {}
+local function find(path) return UnityEngine.GameObject.Find(path) end
+local function add(s) Got[#Got + 1] = s end
+function UiTest.start()
+    find('UiCanvas/Play'):GetComponent('buttonAnim'):SetOnplayend(function(go) add('pressed ' .. go.name) end)
+    UIAnimationManage.ShowUIAnimation(find('UiCanvas/Panels/Shop'), function() add('shown') end)
+    add('showing ' .. tostring(UIAnimationManage.IsPlayingShow()))
+    CameraShake.isshakeCamera = true
+    CameraShakeEffect.isshakeCamera = true
+    local piece = find('Stage/piece')
+    JalvoLia.view.SpriteGotoAlpha.GO(piece, 0.2, 0, 0, function() add('faded') end)
+    JalvoLia.view.OriginalSortingOrder.AddComponent(piece).sortingOrder = 10
+    local dancer = find('Stage/dancer'):GetComponent('AnimEvent')
+    dancer.onPlayFrame = function(i) add('frame ' .. i) end
+    dancer:Play('wave', function(name) add('end ' .. name) end)
+    find('Stage/target').transform.position = {x = 5, y = 1, z = 0}
+end
+function UiTest.hide()
+    add('showing ' .. tostring(UIAnimationManage.IsPlayingShow()))
+    UIAnimationManage.HideUIAnimation(find('UiCanvas/Panels/Shop'), function() add('hidden') end)
+end")[0]).Call();
+            Util.CallMethod("UiTest", "start");
+            Assert.True(CameraShake.isshakeCamera && CameraShakeEffect.isshakeCamera);
+            Program.Click(GameObject.Find("UiCanvas/Play"));
+            Engine.Step(20);
+            Util.CallMethod("UiTest", "hide");
+            Engine.Step(50);
+            Program.Click(GameObject.Find("UiCanvas/Test"));
+            Assert.Equal(new object[] { "showing true", "pressed Play", "faded", "frame 3", "shown", "end wave", "showing false", "hidden" }, Got(lua));
+            Assert.Null(GameObject.Find("UiCanvas/Panels/Shop"));
+            Assert.False(CameraShake.isshakeCamera || CameraShakeEffect.isshakeCamera);
+            Assert.Equal(new Rect(0, 0, 1, 1), GameObject.Find("UiCameras/ShakeCamera").GetComponent<Camera>().rect);
+            SpriteRenderer body = GameObject.Find("Stage/piece/body").GetComponent<SpriteRenderer>();
+            Assert.Equal(new[] { 0f, 11f }, new[] { body.color.a, body.sortingOrder });
+            Assert.Equal(new Vector3(5, 3, 0), GameObject.Find("Stage/follower").transform.position);
+            Assert.Contains("NetWorkCenter.send", Debug.Messages);
+        }
+
+        [Fact]
         public void MatchThreeViewHelpersFadeReorderPlayAndFindByName()
         {
             GameObject piece = new GameObject("piece");
