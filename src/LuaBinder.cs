@@ -15,11 +15,15 @@ public static class LuaBinder
         ElementWrap.Register(L);
         LocalNotificationWrap.Register(L);
         RoleInteractiveDataWrap.Register(L);
+        UIAnimationManageWrap.Register(L);
+        CameraShakeWrap.Register(L);
+        CameraShakeEffectWrap.Register(L);
         L.BeginModule("RoleInteractiveData");
         RoleInteractiveData_InteractiveDataWrap.Register(L);
         L.EndModule();
         L.BeginModule("LuaFramework");
         LuaFramework_AppConstWrap.Register(L);
+        LuaFramework_buttonAnimWrap.Register(L);
         L.EndModule();
         L.BeginModule("UnityEngine");
         UnityEngine_RectIntWrap.Register(L);
@@ -28,6 +32,7 @@ public static class LuaBinder
         UnityEngine_ComponentWrap.Register(L);
         UnityEngine_ResourcesWrap.Register(L);
         UnityEngine_AnimationWrap.Register(L);
+        UnityEngine_TransformWrap.Register(L);
         L.EndModule();
         L.BeginModule("TMPro");
         TMPro_TMP_TextWrap.Register(L);
@@ -39,6 +44,9 @@ public static class LuaBinder
         L.BeginModule("view");
         F_view_UIComponentCollectionWrap.Register(L);
         L.EndModule();
+        L.BeginModule("events");
+        F_events_AnimEventWrap.Register(L);
+        L.EndModule();
         L.EndModule();
         L.BeginModule("JalvoLia");
         JalvoLia_GameValueWrap.Register(L);
@@ -46,6 +54,8 @@ public static class LuaBinder
         L.BeginModule("view");
         JalvoLia_view_LuaGetComponentWrap.Register(L);
         JalvoLia_view_SquareContainerWrap.Register(L);
+        JalvoLia_view_SpriteGotoAlphaWrap.Register(L);
+        JalvoLia_view_OriginalSortingOrderWrap.Register(L);
         L.EndModule();
         L.EndModule();
         L.BeginModule("HedgehogTeam");
