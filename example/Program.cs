@@ -96,14 +96,6 @@ namespace Example
                     if (HedgehogTeam.EasyTouch.EasyTouch.RaiseGesture(words[1], new Vector2(float.Parse(words[2]), float.Parse(words[3])), picked) == null)
                         Console.WriteLine("gesture not raised");
                     break;
-                case "on-gesture":
-                    // Plays the Lua layer's part: a Lua function that prints the gesture, registered
-                    // for the event, globally or for one object.
-                    string touch = words[1];
-                    LuaManager lua = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
-                    LuaInterface.LuaFunction make = (LuaInterface.LuaFunction)lua.CallFunction("load", "return function(g) print('lua got " + touch + "', g.type, g:NormalizedPosition().x, g:GetCurrentPickedObject()) end")[0];
-                    AppFacade.Instance.GetManager<InputManager>(ManagerName.Input).AddEvent(touch, words.Length > 2 ? Find(words[2]) : null, make.Invoke<LuaInterface.LuaFunction>());
-                    break;
                 case "luacall":
                     // luacall <Module.func> <object path> <component>: hands the component to a Lua function
                     AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua).CallFunction(words[1], Find(words[2]).GetComponent(words[3]));

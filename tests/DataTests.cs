@@ -55,6 +55,26 @@ namespace Tests
         }
 
         [Fact]
+        public void LuaKeepsDataForTheNextRunAndReadsWordsAndArabic()
+        {
+            Boot();
+            RunLua(@"
+local dm = LuaFramework.LuaHelper.GetDataManager()
+dm:SaveInt('level', 7) dm:SaveFloat('volume', 0.5) dm:SaveString('name', 'Ann') dm:SaveBoolean('music', true)
+F.data.DataContainer.getInstance():SetValue('coins', 10)");
+            Assert.Equal(10.0, DataContainer.getInstance().GetValue("coins"));
+            Restart();
+            Boot();
+            object[] r = RunLua(@"
+local dm = LuaFramework.LuaHelper.GetDataManager()
+local words = UnityEngine.GameObject.Find('GameManager'):GetComponent('LocalizationManager')
+return dm:LoadInt('level'), dm:LoadFloat('volume'), dm:LoadString('name'), dm:LoadBoolean('music'), dm:LoadString('none'),
+    words:Get('Loading'), words:Get('NoSuchKey'), ArabicSupport.ArabicFixer.Fix('السلام عليكم')");
+            Assert.Equal(new object[] { 7.0, 0.5, "Ann", true, null, "Loading...", null }, r[..7]);
+            Assert.Equal("FEE2 FEDC FEF4 FEE0 FECB 0020 FEE1 FEFC FEB4 FEDF FE8D", Codes((string)r[7]));
+        }
+
+        [Fact]
         public void DataContainerSetsOverwritesAndClears()
         {
             DataContainer c = DataContainer.getInstance();

@@ -46,6 +46,13 @@ namespace Tests
                 LuaHelper.GetEventManager().addListener(name, a => Events.Add(name + "(" + string.Join(",", a) + ")"));
         }
 
+        /// <summary>Runs a chunk in the game's Lua state, in the Lua layer's place, and returns its results.</summary>
+        protected static object[] RunLua(string chunk)
+        {
+            LuaManager lua = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
+            return ((LuaInterface.LuaFunction)lua.CallFunction("load", chunk)[0]).LazyCall();
+        }
+
         /// <summary>Runs frames until the condition holds or the real-time limit passes (for work
         /// that goes over the wire).</summary>
         protected static bool WaitFor(System.Func<bool> condition, double seconds = 10)

@@ -44,26 +44,42 @@ namespace Tests
         [Fact]
         public void GesturesReachTheLuaFunctionsRegisteredForThemGloballyOrForThePickedObject()
         {
-            LuaManager lua = Boot();
+            Boot();
             Engine.Step(1);
-            InputManager input = AppFacade.Instance.GetManager<InputManager>(ManagerName.Input);
             GameObject button = GameObject.Find("Canvas/Background");
-            input.AddEvent("TouchSimpleTap", null, Recorder(lua, "all"));
-            input.AddEvent("TouchSimpleTap", button, Recorder(lua, "button"));
-            input.AddEvent("TouchSwipe", null, Recorder(lua, "swipe"));
+            RunLua(@"
+Got = {}
+Input = UnityEngine.GameObject.Find('GameManager'):GetComponent('InputManager')
+Button = UnityEngine.GameObject.Find('Canvas/Background')
+Input:AddEvent('TouchSimpleTap', nil, function(g) Got[#Got + 1] = 'all' end)
+Input:AddEvent('TouchSimpleTap', Button, function(g) Got[#Got + 1] = 'button:' .. g:GetCurrentPickedObject().name end)
+Input:AddEvent('TouchSwipe', nil, function(g) Got[#Got + 1] = 'swipe' end)");
             EasyTouch.RaiseGesture("SimpleTap", new Vector2(1, 1));
             EasyTouch.RaiseGesture("SimpleTap", new Vector2(1, 1), button);
-            input.RemoveEvent("TouchSimpleTap", button);
+            RunLua("Input:RemoveEvent('TouchSimpleTap', Button)");
             EasyTouch.RaiseGesture("SimpleTap", new Vector2(1, 1), button);
             EasyTouch.SetEnablePinch(false);
             EasyTouch.RaiseGesture("Cancel2Fingers", Vector2.zero);
             Assert.True(EasyTouch.GetEnablePinch());
-            input.ClearEvents();
+            RunLua("Input:ClearEvents()");
             EasyTouch.RaiseGesture("Swipe", Vector2.zero);
             List<string> got = new List<string>();
-            foreach (object o in Got(lua)) got.Add(((string)o).Split(':')[0]);
+            foreach (object o in ((LuaTable)RunLua("return Got")[0]).ToArray()) got.Add((string)o);
             got.Sort();
-            Assert.Equal(new[] { "all", "all", "all", "button" }, got);
+            Assert.Equal(new[] { "all", "all", "all", "button:Background" }, got);
+        }
+
+        [Fact]
+        public void BackgroundMusicLoopsFromLuaUntilLuaStopsIt()
+        {
+            Boot();
+            RunLua("Sound = UnityEngine.GameObject.Find('GameManager'):GetComponent('SoundManager') Sound:PlayBacksound('fountain', true)");
+            Engine.Step(60);
+            AudioSource music = GameObject.Find("GameManager").GetComponent<AudioSource>();
+            Assert.Equal("fountain", music.clip.name);
+            Assert.True(music.isPlaying && music.loop);
+            RunLua("Sound:PlayBacksound('fountain', false)");
+            Assert.False(music.isPlaying);
         }
 
         [Fact]

@@ -142,6 +142,25 @@ namespace Tests
         }
 
         [Fact]
+        public void LuaListensToAndDispatchesTheLoadingScreensEvents()
+        {
+            Boot();
+            RunLua(@"
+Heard = {}
+local ev = LuaFramework.LuaHelper.GetEventManager()
+ev:addListener('UpdateTipsSelect', function(v) Heard[#Heard + 1] = 'select ' .. tostring(v) end)
+ev:addListener('go_to_play_first_plot', function() Heard[#Heard + 1] = 'first plot' end)
+ev:Dispatch('ShowGameTip', 'Tip from Lua')
+ev:Dispatch('ShowTips', 1, 20480)");
+            Assert.Equal("Tip from Lua", GameObject.Find("Canvas/GameLoading/gameTip").GetComponent<UnityEngine.UI.Text>().text);
+            Program.Click(GameObject.Find("Canvas/GameLoading/tips/yes"));
+            RunLua("LuaFramework.LuaHelper.GetEventManager():Dispatch('Loading', 5)");
+            WidthsUntil(() => panel == null);
+            Assert.True(panel == null);
+            Assert.Equal(new object[] { "select 1", "first plot" }, ((LuaInterface.LuaTable)RunLua("return Heard")[0]).ToArray());
+        }
+
+        [Fact]
         public void UserIdAndGameTipTexts()
         {
             Boot();

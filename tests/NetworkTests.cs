@@ -141,11 +141,35 @@ namespace Tests
         }
 
         [Fact]
-        public void SocketEventsReachLuaThroughTheDispatchCommand()
+        public void LuaSendsMessagesDownloadsPostsStatisticsAndHearsTheSocket()
         {
-            NetworkManager.AddEvent(7, new ByteBuffer());
-            Engine.Step(1);
-            Assert.Contains(Debug.Messages, m => m.StartsWith("Network.OnSocket\t7\t"));
+            File.WriteAllBytes(Path.Combine(server.Folder, "res.zip"), new byte[20000]);
+            string target = Path.Combine(PrefsDir, "res.zip").Replace('\\', '/');
+            RunLua(@"
+Got = {}
+LuaFramework.LuaHelper.GetNetManager():sendMessageString('{""cmd"":1}', function(s) Got.direct = s end, 1)");
+            Assert.True(WaitFor(() => RunLua("return Got.direct")[0] != null));
+            RunLua(@"
+local net = LuaFramework.LuaHelper.GetNetManager()
+local go = UnityEngine.GameObject.Find('GameManager')
+net:setOffTime('0')
+net:sendMessageString('{""a"":1}', function(s) Got.queued = s end, 0)
+net:sendMessageString('{""b"":2}', function(s) Got.second = s end, 0)
+LuaFramework.LuaHelper.GetEventManager():addListener('DownloadZIPProgress', function(p) Got.progress = p end)
+go:GetComponent('WebClientManager'):StartDownloadFile('" + server.BaseUrl + @"res.zip', '" + target + @"',
+    function(d) Got.file = d.evName .. ' ' .. d.evParam end, 200, function(d) Got.failed = d.evParam end)
+local dcr = go:GetComponent('DataCountRequest')
+dcr:Post1(LuaFramework.AppConst.DataCountUrl, dcr:createHeader('X-Game', 'g1'), function(h) Got.stats = h.text end, 'event', 'login')
+LuaFramework.NetworkManager.AddEvent(7, nil)");
+            Assert.True(WaitFor(() => RunLua("return Got.queued and Got.file and Got.stats")[0] != null));
+            object[] got = RunLua("return Got.direct, Got.queued, Got.second, Got.progress, Got.file, Got.failed, Got.stats");
+            Assert.Equal("{\"cmd\":1}", got[0]);
+            Assert.Equal("[{\"a\":1},{\"b\":2}]", Form((string)got[1])["data"]);
+            Assert.Equal(new object[] { null, 100.0, "UpdateDownload " + target, null, "event=login" }, got[2..7]);
+            Assert.True(System.Math.Abs(net.offTime) <= 2);
+            Assert.Equal(20000, new FileInfo(target).Length);
+            Assert.Equal("g1", Posts.Single(p => p.PathAndQuery == "/stat").Headers["X-Game"]);
+            Assert.Contains("Network.OnSocket\t7\tnil", Debug.Messages);
         }
 
         [Fact]

@@ -173,6 +173,35 @@ namespace Tests
         }
 
         [Fact]
+        public void LuaBuysShowsAdsAndNewsAndAsksFacebookThroughTheBridge()
+        {
+            Start();
+            Engine.Step(2);
+            Device.calls.Clear();
+            object[] r = RunLua(@"
+Fb = {}
+LuaFramework.LuaHelper.GetEventManager():addListener('FacebookResult', function(kind, value) Fb[#Fb + 1] = kind .. ':' .. tostring(value) end)
+local sdk = Lua2CSCallPlatform.GetInstance()
+sdk:initProductInfo({'gem_s', 'gem_l'})
+sdk:buyProduct('gem_s')
+sdk:playAd()
+sdk:setGdprInfo('1|1|0')
+sdk:openManaulNews()
+local scale = UnityEngine.Time.timeScale
+UnityEngine.Time.timeScale = 1
+local fb = UnityEngine.GameObject.Find('GameManager'):GetComponent('FacebookManager')
+fb:FBLogin() fb:FBRequest('7,8') fb:FBGetFriends()
+return sdk:getAllProductInfoList(), sdk:IsLoadAdSuccess(), sdk:getEprivacy(), scale, sdk:createPlayId() == sdk:createPlayId(),
+    sdk:isExistManualNewsIconFile('/nowhere.png'), fb:IsLoggedIn()");
+            Engine.Step(3);
+            Assert.Equal(new object[] { "", false, "0", 0.0, true, false, false }, r);
+            Assert.False(Device.purchases["gem_s"]);
+            Assert.Equal(new[] { "initBillingInfo(gem_s|gem_l)", "buyProduct(gem_s)", "playAd()", "setGdprInfo(1|1|0)", "openManualNews()",
+                "getAllProductInfo()", "isLoadAdSuccess()", "getEprivacy()", "IsExistIconFile(/nowhere.png)" }, Device.calls);
+            Assert.Equal(new object[] { "Cancelled:true", "Error:User is not logged in" }, ((LuaTable)RunLua("return Fb")[0]).ToArray());
+        }
+
+        [Fact]
         public void BirthYearListShowsTheYearsAndReportsThePick()
         {
             Start();
