@@ -23,18 +23,6 @@ namespace Tests
     {
         readonly List<string> Got = new List<string>();
 
-        object[] Lua(string chunk, params object[] args) { return RunLua(PrefsDir, chunk, args); }
-
-        /// <summary>Runs a chunk as a Lua file (in dir), then Chunk.run(args).</summary>
-        internal static object[] RunLua(string dir, string chunk, params object[] args)
-        {
-            Directory.CreateDirectory(dir);
-            string file = Path.Combine(dir, "chunk.lua");
-            File.WriteAllText(file, "Chunk = Chunk or {}\n" + chunk);
-            AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua).DoFile(file);
-            return Util.CallMethod("Chunk", "run", args);
-        }
-
         static Object Bound(PlayableDirector pd, string stream)
         {
             return pd.playableAsset.outputs.First(b => b.streamName == stream).sourceObject is Object key ? pd.GetGenericBinding(key) : null;

@@ -54,6 +54,14 @@ namespace Tests
             return ((LuaInterface.LuaFunction)lua.CallFunction("load", chunk)[0]).LazyCall();
         }
 
+        /// <summary>Runs a chunk defining Chunk.run, then calls it with the arguments (C# objects
+        /// handed to Lua as the Lua layer holds them).</summary>
+        protected static object[] Lua(string chunk, params object[] args)
+        {
+            RunLua("Chunk = Chunk or {}\n" + chunk);
+            return Util.CallMethod("Chunk", "run", args);
+        }
+
         /// <summary>Runs frames until the condition holds or the real-time limit passes (for work
         /// that goes over the wire).</summary>
         protected static bool WaitFor(System.Func<bool> condition, double seconds = 10)

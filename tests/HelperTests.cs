@@ -262,7 +262,7 @@ Input:AddEvent('TouchSwipe', nil, function(g) Got[#Got + 1] = 'swipe' end)");
             UiScene.Build();
             Engine.Step(1);
             LuaManager lua = AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
-            ((LuaFunction)lua.CallFunction("load", @"
+            RunLua(@"
 Got = {}
 UiTest = {}
 local function find(path) return UnityEngine.GameObject.Find(path) end
@@ -284,7 +284,7 @@ end
 function UiTest.hide()
     add('showing ' .. tostring(UIAnimationManage.IsPlayingShow()))
     UIAnimationManage.HideUIAnimation(find('UiCanvas/Panels/Shop'), function() add('hidden') end)
-end")[0]).Call();
+end");
             Util.CallMethod("UiTest", "start");
             Assert.True(CameraShake.isshakeCamera && CameraShakeEffect.isshakeCamera);
             Program.Click(GameObject.Find("UiCanvas/Play"));

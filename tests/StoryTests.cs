@@ -13,7 +13,6 @@ namespace Tests
     /// driven by animation events.</summary>
     public class StoryTests : Fresh
     {
-        object[] Lua(string chunk, params object[] args) { return CutsceneTests.RunLua(PrefsDir, chunk, args); }
 
         static string[] Logged(string prefix) { return Debug.Messages.Where(m => m.StartsWith(prefix)).ToArray(); }
 

@@ -22,16 +22,6 @@ namespace Tests
             base.Dispose();
         }
 
-        /// <summary>Runs a chunk defining Chunk.run and calls it with the arguments.</summary>
-        object[] Lua(string chunk, params object[] args)
-        {
-            string file = Path.Combine(PrefsDir, "chunk.lua");
-            Directory.CreateDirectory(PrefsDir);
-            File.WriteAllText(file, "Chunk = Chunk or {}\n" + chunk);
-            AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua).DoFile(file);
-            return Util.CallMethod("Chunk", "run", args);
-        }
-
         static T Get<T>(string path) where T : Component { return GameObject.Find(path).GetComponent<T>(); }
 
         /// <summary>The device's clock zone: DateTime.Now follows it.</summary>
