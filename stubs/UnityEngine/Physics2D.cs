@@ -62,11 +62,12 @@ namespace UnityEngine
                 Rect r = cam.rect;
                 if (!cam.enabled || p.x < r.x * Screen.width || p.x > (r.x + r.width) * Screen.width || p.y < r.y * Screen.height || p.y > (r.y + r.height) * Screen.height) continue;
                 Vector3 o = cam.ScreenToWorldPoint(new Vector3(p.x, p.y, 0f)), d = cam.ScreenToWorldPoint(new Vector3(p.x, p.y, 1f)) - o;
+                if (d.z == 0f) continue;
                 Collider2D best = null;
                 float bestT = float.MaxValue;
                 foreach (Collider2D c in Object.FindObjectsOfType<Collider2D>())
                 {
-                    if (!c.Live || d.z == 0f) continue;
+                    if (!c.Live) continue;
                     float t = (c.transform.position.z - o.z) / d.z;
                     Vector3 hit = o + d * t;
                     c.Box(out Vector2 min, out Vector2 max);
