@@ -45,7 +45,7 @@ namespace JalvoLia
             // A GameObject is expected here; the string overload of GetComponent finds the
             // component by type name.
             GameObject go = _resourceLoadList[id] as GameObject;
-            return go.GetComponent(type);
+            return go == null ? null : go.GetComponent(type);
         }
 
         /// <summary>
@@ -63,8 +63,9 @@ namespace JalvoLia
             }
 
             // Clones only the component's GameObject; null comes back when the id was never
-            // loaded.
-            return Object.Instantiate<T>(Get<T>(id), parent);
+            // loaded, loaded nothing, or lacks a T.
+            T com = Get<T>(id);
+            return com == null ? null : Object.Instantiate<T>(com, parent);
         }
 
         /// <summary>
@@ -78,7 +79,7 @@ namespace JalvoLia
             }
 
             var go = _resourceLoadList[id] as GameObject;
-            return go.GetComponent<T>();
+            return go == null ? null : go.GetComponent<T>();
         }
 
         /// <summary>

@@ -11,25 +11,29 @@ namespace JalvoLia.view
 
         /// <summary>
         /// Lua passes full type names, found in any loaded assembly (engine types live outside
-        /// the game's own). When b is true, inactive children are searched too.
+        /// the game's own); a name found nowhere gives null. When b is true, inactive children are
+        /// searched too.
         /// </summary>
         public static Component GetComponentInChildren(GameObject go, string name, bool b = false)
         {
             if (go == null || name == null) return null;
-            return go.GetComponentInChildren(FindType(name), b);
+            Type t = FindType(name);
+            return t == null ? null : go.GetComponentInChildren(t, b);
         }
 
 
         public static Component[] GetComponentsInChildren(GameObject go, string name, bool b = false)
         {
             if (go == null || name == null) return null;
-            return go.GetComponentsInChildren(FindType(name), b);
+            Type t = FindType(name);
+            return t == null ? null : go.GetComponentsInChildren(t, b);
         }
 
         public static Component GetComponent(GameObject go,string name)
         {
             if (go == null || name == null) return null;
-            return go.GetComponent(FindType(name));
+            Type t = FindType(name);
+            return t == null ? null : go.GetComponent(t);
         }
 
 

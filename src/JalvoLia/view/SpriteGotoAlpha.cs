@@ -41,8 +41,9 @@ namespace JalvoLia.view
                 return;
             }
 
-            // A CanvasGroup fades the whole UI subtree as one.
-            CanvasGroup cg = go.AddComponent<CanvasGroup>();
+            // A CanvasGroup fades the whole UI subtree as one; a later fade reuses it.
+            CanvasGroup cg = go.GetComponent<CanvasGroup>();
+            if (cg == null) cg = go.AddComponent<CanvasGroup>();
 
             Tween tw = cg.DOFade(alpha, time).SetDelay(wait);
             tw.onComplete = tcb;
