@@ -115,6 +115,15 @@ return dm:LoadInt('level'), dm:LoadFloat('volume'), dm:LoadString('name'), dm:Lo
         }
 
         [Fact]
+        public void TheSameTextEncryptsDifferentlyEachTimeAndBothDecryptBack()
+        {
+            string key = "1234567890abcdef", text = "4200000000000000" + key;
+            string a = Security.SecurityCoder.AesEncrypt(text, key), b = Security.SecurityCoder.AesEncrypt(text, key);
+            Assert.NotEqual(a, b);
+            Assert.Equal(new[] { text, text }, new[] { Security.SecurityCoder.AesDecrypt(a, key), Security.SecurityCoder.AesDecrypt(b, key) });
+        }
+
+        [Fact]
         public void LabelsShowTheWordOfTheirKeyAndFollowTheLanguage()
         {
             Boot();

@@ -1,11 +1,12 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Security.Cryptography;
 namespace Security
 {
     /// <summary>
-    /// AES helpers in ECB mode with PKCS7 padding. The key string must encode to 16, 24 or 32 UTF-8
-    /// bytes, the AES key sizes.
+    /// AES helpers in CBC mode with PKCS7 padding and a random IV kept in front of the ciphertext.
+    /// The key string must encode to 16, 24 or 32 UTF-8 bytes, the AES key sizes.
     /// </summary>
     public class SecurityCoder
     {
@@ -24,13 +25,13 @@ namespace Security
             RijndaelManaged rm = new RijndaelManaged
             {
                 Key = Encoding.UTF8.GetBytes(KEY),
-                Mode = CipherMode.ECB,
+                Mode = CipherMode.CBC,
                 Padding = PaddingMode.PKCS7
             };
 
 
             ICryptoTransform cTransform = rm.CreateEncryptor();
-            byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+            byte[] resultArray = rm.IV.Concat(cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length)).ToArray();
             // Base64 output lets the ciphertext be kept in a string field.
             return System.Convert.ToBase64String(resultArray, 0, resultArray.Length);
 
@@ -52,12 +53,13 @@ namespace Security
             RijndaelManaged rm = new RijndaelManaged
             {
                 Key = Encoding.UTF8.GetBytes(KEY),
-                Mode = CipherMode.ECB,
+                IV = toEncryptArray.Take(16).ToArray(),
+                Mode = CipherMode.CBC,
                 Padding = PaddingMode.PKCS7
             };
 
             ICryptoTransform cTransform = rm.CreateDecryptor();
-            Byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+            Byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 16, toEncryptArray.Length - 16);
             return Encoding.UTF8.GetString(resultArray);
 
         }
