@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using Example;
 using F.events;
@@ -100,6 +101,27 @@ end");
             Assert.Null(Run(lua, "function Chunk.run() return Chunk.loaded end")[0]);
             Engine.Step(2);
             Assert.Equal(true, Run(lua, "function Chunk.run() return Chunk.loaded end")[0]);
+        }
+
+        [Fact]
+        public void GestureHandlersThatAddOrRemoveHandlersLetTheOthersRun()
+        {
+            LuaManager lua = Boot();
+            Engine.Step(1);
+            Run(lua, @"
+Got = {}
+Input = UnityEngine.GameObject.Find('GameManager'):GetComponent('InputManager')
+Bg = UnityEngine.GameObject.Find('Canvas/Background')
+Input:AddEvent('TouchSimpleTap', Bg, function(g) Got[#Got + 1] = 'bg' Input:RemoveEvent('TouchSimpleTap', Bg) end)
+Input:AddEvent('TouchSimpleTap', nil, function(g) Got[#Got + 1] = 'all' Input:AddEvent('TouchSimpleTap', nil, function() Got[#Got + 1] = 'later' end) end)
+function Chunk.run() return Got end");
+            GameObject bg = GameObject.Find("Canvas/Background");
+            HedgehogTeam.EasyTouch.EasyTouch.RaiseGesture("SimpleTap", new Vector2(1, 1), bg);
+            HedgehogTeam.EasyTouch.EasyTouch.RaiseGesture("SimpleTap", new Vector2(1, 1), bg);
+            List<string> got = new List<string>();
+            foreach (object o in ((LuaTable)Util.CallMethod("Chunk", "run")[0]).ToArray()) got.Add((string)o);
+            got.Sort();
+            Assert.Equal(new[] { "all", "all", "bg", "later" }, got);
         }
 
         [Fact]

@@ -182,18 +182,21 @@ namespace LuaFramework {
         void Dispatch(string eventName, Gesture gesture) {
             // Events nobody registered for, and null gestures, are ignored.
             if (!inputEvents.ContainsKey(eventName) || gesture == null) return;
-            foreach (var key in inputEvents[eventName].Keys) {
+            // Handlers run from a copy taken now, so one that adds or removes handlers changes the
+            // next dispatch, not this one.
+            Hashtable registered = inputEvents[eventName].Clone() as Hashtable;
+            foreach (var key in registered.Keys) {
                 GameObject obj = key as GameObject;
                 // The manager's own gameObject is the key for global handlers, which fire for
                 // every gesture of this name whatever was touched.
                 if (obj == base.gameObject) {
-                    Hashtable pairs = inputEvents[eventName];
+                    Hashtable pairs = registered;
                     List<LuaFunction> evt = pairs[obj] as List<LuaFunction>;
-                    foreach (LuaFunction inputEvent in evt) {
+                    foreach (LuaFunction inputEvent in evt.ToArray()) {
                         inputEvent.Call(gesture);
                     }
                 } else if (obj == gesture.pickedObject) {
-                    Hashtable pairs = inputEvents[eventName];
+                    Hashtable pairs = registered;
                     LuaFunction inputEvent = pairs[obj] as LuaFunction;
                     inputEvent.Call(gesture);
                 }
