@@ -24,7 +24,8 @@ public class UnityCommunicationManager : MonoBehaviour {
     public void Update(){
         try {
             this.cm.Update();
-        } catch (Exception) {
+        } catch (Exception e) {
+            Debug.LogException(e);
             return;
         }
     }

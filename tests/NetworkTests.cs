@@ -71,6 +71,10 @@ namespace Tests
             Assert.True(WaitFor(() => answers.Count == 2));
             Assert.True(Time.time - sentAt >= 4.5f);
             Assert.Equal(2, Posts.Count);
+            // Once answered, the requests are disposed and leave the frame updates to the client.
+            Engine.Step(160);
+            System.Delegate update = (System.Delegate)typeof(CommunicationManager).GetField("SceneUpdate", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            Assert.Single(update.GetInvocationList());
         }
 
         [Fact]
@@ -86,7 +90,8 @@ namespace Tests
             Assert.True(WaitFor(() => answers.Count == 2));
             typeof(AppConst).GetField("webServerUrl", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, "");
             net.sendMessageString("{}", answers.Add, 0);
-            Assert.Equal(new[] { err, err, err }, answers);
+            net.sendMessageString("{}", answers.Add, 1);
+            Assert.Equal(new[] { err, err, err, err }, answers);
         }
 
         [Fact]
@@ -138,6 +143,19 @@ namespace Tests
             Assert.True(WaitFor(() => failed != null));
             Assert.Equal(target, failed.evParam);
             Assert.Equal(3, server.Requests.Count(r => r.PathAndQuery == "/missing.zip"));
+
+            // A failed attempt that the coroutine sees before Update (held off here) is no success.
+            string other = Path.Combine(PrefsDir, "other.zip");
+            ok = failed = null;
+            web.enabled = false;
+            web.StartDownloadFile(server.BaseUrl + "missing.zip", other, d => ok = d, 200, d => failed = d);
+            System.Reflection.FieldInfo www = typeof(WebClientManager).GetField("www", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            Assert.True(WaitFor(() => www.GetValue(web) == null || ((WWW)www.GetValue(web)).isDone));
+            Engine.Step(1);
+            Assert.Null(ok);
+            Assert.False(File.Exists(other));
+            web.enabled = true;
+            Assert.True(WaitFor(() => failed != null));
         }
 
         [Fact]

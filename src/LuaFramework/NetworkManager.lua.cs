@@ -26,8 +26,8 @@ namespace LuaFramework
         private bool isEnterUnity = false;
         private static readonly object m_lockObject = new object();
         /// <summary>
-        /// AddEvent may be called from other threads, so it enqueues only while holding
-        /// m_lockObject.
+        /// AddEvent may be called from other threads, so it enqueues and Update dequeues only while
+        /// holding m_lockObject.
         /// </summary>
         private static Queue<KeyValuePair<int, ByteBuffer>> mEvents = new Queue<KeyValuePair<int, ByteBuffer>>();
 
@@ -177,7 +177,8 @@ namespace LuaFramework
             {
                 while (mEvents.Count > 0)
                 {
-                    KeyValuePair<int, ByteBuffer> _event = mEvents.Dequeue();
+                    KeyValuePair<int, ByteBuffer> _event;
+                    lock (m_lockObject) _event = mEvents.Dequeue();
                     AppFacade.Instance.SendMessageCommand(NotiConst.DISPATCH_MESSAGE, _event);
                 }
             }
@@ -300,6 +301,12 @@ namespace LuaFramework
             // httpClient without those headers and reads X-Time from the response.
             if (flag == 1)
             {
+                // An empty URL reports err_code 10001 to the callback, as the other flags do.
+                if (string.IsNullOrEmpty(webServerUrl))
+                {
+                    callback("{\"err_code\":\"10001\"}");
+                    return;
+                }
                 this.CommandOrder += 1;
                 HTTPRequest request = new HTTPRequest(new Uri(webServerUrl), HTTPMethods.Post, this.GetResponse);
                 request.RequestMessage = messageContent;

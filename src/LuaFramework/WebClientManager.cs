@@ -27,6 +27,7 @@ namespace LuaFramework {
             this.func2 = func2;
             currDownFile = file;
             infile = url;
+            currentAgainNum = 0;
             // For example, a size of 50000 gives 500 seconds, and anything under 18000 is raised
             // to 180.
             maxDownTime = size / baseSpeed;
@@ -49,6 +50,7 @@ namespace LuaFramework {
                     if (Util.NetAvailable == false){
                         // Clearing www stops Update from handling this download again and makes
                         // the waiting coroutine skip its success branch.
+                        www.Dispose();
                         www = null;
                         DownLoadFailed();
                         return;
@@ -63,6 +65,7 @@ namespace LuaFramework {
                     // downSlowTime is reset at the start of each attempt, so every retry gets the
                     // full limit.
                     if (now - downSlowTime > maxDownTime){
+                        www.Dispose();
                         www = null;
                         DownLoadFailed();
                     }
@@ -100,8 +103,9 @@ namespace LuaFramework {
             www = new WWW(infile);
             yield return www;
 
-            // Update sets www to null on failure, so a null here means the attempt was abandoned.
-            if (www != null && www.isDone)
+            // Update sets www to null on failure, so a null here means the attempt was abandoned;
+            // an error is left for Update to retry or report.
+            if (www != null && www.isDone && www.error == null)
             {
                 NotiData data = new NotiData("UpdateDownload", currDownFile);
                 UnityEngine.Debug.Log("sssssssssssb download finish ");	
