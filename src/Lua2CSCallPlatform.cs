@@ -195,10 +195,11 @@ public class Lua2CSCallPlatform  {
 		if(_playerId != 0){
 			return _playerId;
 		}
-		// Each of m and n is a whole number in 0..999,999,999 (about 30 bits), built from its own
-		// new System.Random.
-		long m = (long)Math.Floor(new System.Random().NextDouble() * 1000000000);
-		long n = (long)Math.Floor(new System.Random().NextDouble() * 1000000000);
+		// Each of m and n is a whole number in 0..999,999,999 (about 30 bits), both drawn from one
+		// System.Random, since two made in the same tick share a seed.
+		System.Random random = new System.Random();
+		long m = (long)Math.Floor(random.NextDouble() * 1000000000);
+		long n = (long)Math.Floor(random.NextDouble() * 1000000000);
 
 		Debug.Log (">>>>>>>>>>>>> random value >>>>>>>>>>>>> " + m + " ,m = " + n);
 		// The 16-bit shift leaves n's upper bits overlapping m, so the two are OR-combined rather

@@ -63,8 +63,9 @@ namespace ArabicSupport
             ArabicFixerTool.showTashkeel = showTashkeel;
             ArabicFixerTool.useHinduNumbers = useHinduNumbers;
 
-            // Bare "\n" is turned into Environment.NewLine so the split below also catches it.
-            if (str.Contains("\n")) { str = str.Replace("\n", Environment.NewLine); }
+            // Bare "\n" is turned into Environment.NewLine so the split below also catches it; a
+            // line end that already is Environment.NewLine stays as it is.
+            if (str.Contains("\n")) { str = str.Replace(Environment.NewLine, "\n").Replace("\n", Environment.NewLine); }
 
             if (str.Contains(Environment.NewLine))
             {

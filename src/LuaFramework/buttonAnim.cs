@@ -11,7 +11,7 @@ namespace LuaFramework
     /// press, then returns to 1 and calls onPlayEnd once the shrink is done, the pointer is inside
     /// and onClick has fired.
     /// </summary>
-    public class buttonAnim : MonoBehaviour, IPointerDownHandler, IPointerEnterHandler,  IPointerExitHandler
+    public class buttonAnim : MonoBehaviour, IPointerDownHandler, IPointerEnterHandler,  IPointerExitHandler, IPointerUpHandler
     {
         private bool isdown;
         private bool isstart;
@@ -155,6 +155,15 @@ namespace LuaFramework
                     isclick = false;
                 }
             };
+        }
+
+        public void OnPointerUp(PointerEventData eventData)
+        {
+            // Released outside: no click follows, so the press ends here.
+            if (!isin)
+            {
+                isdown = false;
+            }
         }
 
         public void OnPointerEnter(PointerEventData eventData)
