@@ -13,7 +13,9 @@ public class AstarTest : MonoBehaviour
 
     public void clickAstarButton()
     {
-        objs = GameObject.FindGameObjectsWithTag("AstarTag");
+        // The tag search skips inactive objects, so the objects found while shown are kept to show
+        // them again.
+        if (objs == null || objs.Length == 0) objs = GameObject.FindGameObjectsWithTag("AstarTag");
         bo = !bo;
         foreach (GameObject o in objs)
         {

@@ -10,6 +10,7 @@ public class LoadDynamicIcon : MonoBehaviour
     private Image dynmicImg;
 
     private string currentIcon = string.Empty;
+    private Sprite loadedSprite;
 
 	// Use this for initialization
 	void Start ()
@@ -52,6 +53,9 @@ public class LoadDynamicIcon : MonoBehaviour
 			// Covers the whole texture with a centred pivot.
 			Sprite tempSprite = Sprite.Create (temp_texture, new Rect (0, 0, temp_texture.width, temp_texture.height), new Vector2 (0.5f, 0.5f));
 			dynmicImg.sprite = tempSprite;
+			// The previous load's sprite and texture are no longer shown.
+			if (loadedSprite != null) { Destroy(loadedSprite.texture); Destroy(loadedSprite); }
+			loadedSprite = tempSprite;
 			isFirst = true;
 		}
 		else {
@@ -62,6 +66,7 @@ public class LoadDynamicIcon : MonoBehaviour
 			isFirst = true;
 			
 		}
+		www.Dispose();
 	}
 	
 	void onLoadImg()

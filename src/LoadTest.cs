@@ -29,6 +29,7 @@ public class LoadTest : MonoBehaviour
 
     private void OnSceneLoaded(Scene arg0, LoadSceneMode arg1)
     {
+        if (arg0.name != "GameUIMain2-Loading") return;
         // GameObject.Find ignores inactive objects, so each reference is cached before its object
         // is hidden.
         GameObject obj = GameObject.Find("LoadingCanvas/Image");

@@ -182,6 +182,8 @@ public class RoleInteractiveData : MonoBehaviour {
                 break;
             }
             s_r = findRender(tran.GetChild(i));
+            if(s_r!=null)
+                break;
         }
         return s_r;
     }
@@ -202,6 +204,8 @@ public class RoleInteractiveData : MonoBehaviour {
                 break;
             }
             s_r = findSPRender(tran.GetChild(i));
+            if (s_r != null)
+                break;
         }
         return s_r; 
     }

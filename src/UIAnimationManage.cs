@@ -37,10 +37,11 @@ public class UIAnimationManage : MonoBehaviour
         if (_UIAnimationManage.ShowContainer.childCount > 0)
         {
             // Destroy is deferred to the end of the frame, so childCount does not shrink inside
-            // this loop and every old child gets removed.
+            // this loop and every old child but the one being shown gets removed.
             for (int i = 0; i < _UIAnimationManage.ShowContainer.childCount; i++)
             {
-                Destroy(_UIAnimationManage.ShowContainer.GetChild(i).gameObject);
+                if (_UIAnimationManage.ShowContainer.GetChild(i) != child.transform)
+                    Destroy(_UIAnimationManage.ShowContainer.GetChild(i).gameObject);
             }
 
         }
@@ -83,7 +84,8 @@ public class UIAnimationManage : MonoBehaviour
         {
             for (int i = 0; i < _UIAnimationManage.HideContainer.childCount; i++)
             {
-                Destroy(_UIAnimationManage.HideContainer.GetChild(i).gameObject);
+                if (_UIAnimationManage.HideContainer.GetChild(i) != child.transform)
+                    Destroy(_UIAnimationManage.HideContainer.GetChild(i).gameObject);
             }
 
         }

@@ -6,6 +6,7 @@ using JalvoLia.view;
 using LuaFramework;
 using LuaInterface;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
@@ -100,8 +101,9 @@ Input:AddEvent('TouchSwipe', nil, function(g) Got[#Got + 1] = 'swipe' end)");
             Assert.Equal(new object[] { "end:play (UnityEngine.GameObject)" }, Got(lua));
         }
 
-        [Fact]
-        public void PanelsShowAndHideThroughTheirAnimationsAndCallBackAtTheEnd()
+        /// <summary>UIAnimationManage with its show and hide animations and containers, and the
+        /// panel "Shop" under "Panels".</summary>
+        static GameObject Panels(out GameObject showContainer)
         {
             GameObject root = SceneBuilder.Root("UI");
             UIAnimationManage manage = root.AddComponent<UIAnimationManage>();
@@ -110,7 +112,7 @@ Input:AddEvent('TouchSwipe', nil, function(g) Got[#Got + 1] = 'swipe' end)");
             hide.AddComponent<Animation>().clip = Clip("hide", 0.3f, "playEnd");
             show.AddComponent<AnimationEvent>();
             hide.AddComponent<AnimationEvent>();
-            GameObject showContainer = SceneBuilder.Child(root, "ShowContainer");
+            showContainer = SceneBuilder.Child(root, "ShowContainer");
             showContainer.AddComponent<CanvasGroup>();
             SceneBuilder.Set(manage, "ShowGo", show);
             SceneBuilder.Set(manage, "HideGo", hide);
@@ -121,7 +123,13 @@ Input:AddEvent('TouchSwipe', nil, function(g) Got[#Got + 1] = 'swipe' end)");
             hide.SetActive(false);
             root.SetActive(true);
             Engine.Step(1);
+            return panel;
+        }
 
+        [Fact]
+        public void PanelsShowAndHideThroughTheirAnimationsAndCallBackAtTheEnd()
+        {
+            GameObject panel = Panels(out _);
             List<string> calls = new List<string>();
             UIAnimationManage.ShowUIAnimation(panel, () => calls.Add("shown"));
             Assert.True(UIAnimationManage.IsPlayingShow());
@@ -134,6 +142,20 @@ Input:AddEvent('TouchSwipe', nil, function(g) Got[#Got + 1] = 'swipe' end)");
             Engine.Step(12);
             Assert.Equal(new[] { "shown", "hidden" }, calls);
             Assert.True(panel == null);
+        }
+
+        [Fact]
+        public void AnObjectAlreadyInTheShowContainerStaysForItsShowAndTheShowEnds()
+        {
+            Panels(out GameObject showContainer);
+            GameObject offer = SceneBuilder.Child(showContainer, "Offer");
+            bool shown = false;
+            UIAnimationManage.ShowUIAnimation(offer, () => shown = true);
+            Engine.Step(1);
+            Assert.False(offer == null);
+            Engine.Step(12);
+            Assert.True(shown);
+            Assert.False(UIAnimationManage.IsPlayingShow());
         }
 
         [Fact]
@@ -254,6 +276,20 @@ Input:AddEvent('TouchSwipe', nil, function(g) Got[#Got + 1] = 'swipe' end)");
             Engine.Step(150);
             Assert.Contains(Debug.Messages, m => m.StartsWith("IphoneX"));
             Assert.DoesNotContain(Debug.Messages, m => m.Contains("Exception") || m.Contains("rror"));
+        }
+
+        [Fact]
+        public void TheLoadTestLeavesAnotherSceneLoadedAfterTheLoadingSceneAlone()
+        {
+            DevScene.Build();
+            Engine.Step(1);
+            Program.Click(GameObject.Find("Canvas/UIMainPanel/level/bt_level"));
+            Engine.Step(60);
+            SceneManager.RegisterScene("Game", () => SceneBuilder.Root("Game").SetActive(true));
+            SceneManager.LoadScene("Game");
+            Engine.Step(1);
+            Assert.NotNull(GameObject.Find("Game"));
+            Assert.DoesNotContain(Debug.Messages, m => m.Contains("Exception"));
         }
 
         [Fact]

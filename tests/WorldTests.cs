@@ -6,6 +6,7 @@ using Example;
 using LuaFramework;
 using LuaInterface;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Tests
@@ -226,6 +227,49 @@ end", Get<Player>("Town/RoleManager/tom"), Get<Player>("Town/RoleManager/ben"), 
             WorldScene.Plot(again, "fountain", "fountain", false, 0, 1);
             Engine.Step(60);
             Assert.Null(GameObject.Find("Soundeff"));
+        }
+
+        [Fact]
+        public void TheSoundMarkerStandsOnTheRendererFoundBelowAnEarlierChild()
+        {
+            // An interactive object whose renderer is hidden in a child of its first child.
+            GameObject Interactive<T>(string name, Vector3 at) where T : Component
+            {
+                GameObject root = SceneBuilder.Root(name);
+                root.AddComponent<RoleInteractiveData>();
+                GameObject hidden = SceneBuilder.Child(SceneBuilder.Child(root, "first", false), "renderer", false);
+                hidden.AddComponent<T>();
+                hidden.transform.position = at;
+                hidden.SetActive(false);
+                return root;
+            }
+            GameObject swing = Interactive<SkinnedMeshRenderer>("swing", new Vector3(10, 0, 0));
+            SceneBuilder.Child(SceneBuilder.Child(swing, "frame", false), "body", false).AddComponent<SpriteRenderer>().transform.position = new Vector3(-10, 0, 0);
+            GameObject stall = Interactive<SpriteRenderer>("stall", new Vector3(5, 5, 0));
+            SceneBuilder.Child(stall, "door", false);
+            swing.SetActive(true);
+            stall.SetActive(true);
+            Engine.Step(1);
+            Assert.Equal(new Vector3(10, 0, 0), swing.transform.Find("soundPoint").position);
+            Assert.Equal(new Vector3(5, 5, 0), stall.transform.Find("soundPoint").position);
+        }
+
+        [Fact]
+        public void TheAstarButtonHidesTheTaggedObjectsAndShowsThemAgain()
+        {
+            GameObject town = SceneBuilder.Root("Town");
+            SceneBuilder.Child(town, "A*", false).AddComponent<AstarPath>();
+            GameObject tree = SceneBuilder.Child(town, "tree", false);
+            tree.tag = "AstarTag";
+            AstarTest button = town.AddComponent<AstarTest>();
+            button.txt = SceneBuilder.Add<Text>(town, "time");
+            town.SetActive(true);
+            Engine.Step(1);
+            button.clickAstarButton();
+            button.clickAstarButton();
+            Assert.False(tree.activeSelf);
+            button.clickAstarButton();
+            Assert.True(tree.activeSelf);
         }
 
         [Fact]
