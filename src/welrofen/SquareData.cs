@@ -189,7 +189,8 @@ namespace welrofen
 
         /// <summary>
         /// Rebuilds the view of section 0 after it is resized. The one-second wait lets Destroy
-        /// take effect, so the new child named "0" is the only one and GetChild(0) resolves to it.
+        /// take effect, so the new child named "0" is the only one of that name, and it is put
+        /// first so GetChild(0) resolves to it.
         /// </summary>
         IEnumerator sss()
         {
@@ -203,6 +204,8 @@ namespace welrofen
             int y = 0;
             GameObject go = Instantiate(_squareView, _content);
             go.name = viewIndex.ToString();
+            // Section 0's view goes first again, as redraws find a section's view by child index.
+            go.transform.SetSiblingIndex(0);
             go.SetActive(true);
             RectTransform tran = go.GetComponent<RectTransform>();
             // Each cell is 45 UI units, so an 11x9 section is 495x405.
@@ -738,7 +741,8 @@ namespace welrofen
             _squareData.Remove(_squareData[index]);
             _posData.Remove(pos);
             // Clears random flags for the deleted section's cells; those of later sections move
-            // down one section number in z.
+            // down one section number in z. Conveyor, road, door and special entries go the
+            // same way.
             for (int i = 0; i < h; i++)
             {
                 for (int j = 0; j < w; j++)
@@ -747,13 +751,48 @@ namespace welrofen
                     removeRandom(vector3);
                 }
             }
-            for (int i = 0; i < _randomData.Count; i++)
+            shiftSection(_randomData, index);
+            foreach (List<Vector3> list in _transmitData) shiftSection(list, index);
+            foreach (List<Vector3> list in _roadData) shiftSection(list, index);
+            _doorData = shiftSection(_doorData, index);
+            _doorEnderData = shiftSection(_doorEnderData, index);
+            _doorEnderWeightData = shiftSection(_doorEnderWeightData, index);
+            _specialList.RemoveAll(r => r.index == index);
+            for (int i = 0; i < _specialList.Count; i++)
             {
-                if (_randomData[i].z > index) _randomData[i] -= Vector3.forward;
+                rect r = _specialList[i];
+                if (r.index > index) r.index--;
+                _specialList[i] = r;
             }
             GameValue.index = _mapData.Count - 1;
             removeView(index, h);
             
+        }
+
+        /// <summary>
+        /// Drops a deleted section's cells from the list; cells of later sections move down one
+        /// section number in z.
+        /// </summary>
+        private void shiftSection(List<Vector3> list, int index)
+        {
+            list.RemoveAll(v => v.z == index);
+            for (int i = 0; i < list.Count; i++)
+            {
+                if (list[i].z > index) list[i] -= Vector3.forward;
+            }
+        }
+
+        /// <summary>
+        /// The same for a table keyed by cell; a new table is returned.
+        /// </summary>
+        private Hashtable shiftSection(Hashtable table, int index)
+        {
+            Hashtable shifted = new Hashtable();
+            foreach (Vector3 key in table.Keys)
+            {
+                if (key.z != index) shifted[key.z > index ? key - Vector3.forward : key] = table[key];
+            }
+            return shifted;
         }
 
         /// <summary>
@@ -1734,6 +1773,7 @@ namespace welrofen
             _squareData = new List<int[,]>();
             _obstacleData = new List<int[,]>();
             _lockData = new List<int[,]>();
+            _randomData=new List<Vector3>();//随机格子坐标
             _transmitData=new List<List<Vector3>>();//传送带数据
             _roadData=new List<List<Vector3>>(); //公路数据
             _doorData =new Hashtable();//掉落锁

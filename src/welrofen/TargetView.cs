@@ -137,9 +137,10 @@ namespace welrofen {
             if (_targetData[GameValue.index].Count > index)
             {
                 Vector3 data = _targetData[GameValue.index][index];
-                // The count lives in z; the text must be a whole number, since int.Parse throws
-                // otherwise.
-                data.z = int.Parse(inf.text);
+                // The count lives in z; empty or other text counts 0.
+                int count;
+                int.TryParse(inf.text, out count);
+                data.z = count;
                 _targetData[GameValue.index][index] = data;
             }
         }
@@ -211,14 +212,19 @@ namespace welrofen {
 
         /// <summary>
         /// Replaces all goal lists with the file's, mapping game layers back to change types; Lua
-        /// arrays start at 1, and only view 0 is redrawn.
+        /// arrays start at 1, and only view 0 is redrawn. A file without goals gets one empty
+        /// goal list per section, as addView gives each new view.
         /// </summary>
         public override void read(LuaTable lt)
         {
             LuaTable targetList = lt["levelTarget"] as LuaTable;
             _targetData = new List<List<Vector3>>();
-            if (targetList.IsAlive && targetList.Length == 0)
+            if (targetList == null || targetList.IsAlive && targetList.Length == 0)
+            {
+                for (int i = (lt["posData"] as LuaTable).Length; i > 0; i--)
+                    _targetData.Add(new List<Vector3>());
                 return;
+            }
             int dataCount = targetList.Length;
             for (int i = 1; i <= dataCount; i++)
             {

@@ -130,7 +130,8 @@ namespace welrofen
         }
 
         /// <summary>
-        /// Every field must hold a whole number; int.Parse throws on empty or other text.
+        /// Every field must hold a whole number; int.Parse throws on empty or other text. Before
+        /// any team exists the weight fields have no team to go to, and only the counts are kept.
         /// </summary>
         private void save() 
         {
@@ -142,7 +143,7 @@ namespace welrofen
                 {
                     _enderWeightDoor[int.Parse(inf.transform.parent.name)] = int.Parse(inf.text);
                 }
-                else
+                else if (_index < _weightData.Count)
                 {
                     _weightData[_index][int.Parse(inf.transform.parent.name)] = int.Parse(inf.text);
                 }
@@ -174,9 +175,9 @@ namespace welrofen
                 foreach (Hashtable table in _weightData)
                 {
                     isNor = false;
+                    str.Append("{");
                     if (table.Keys.Count > 0)
                     {
-                        str.Append("{");
                         foreach (int key in table.Keys)
                         {
                             if ((int)table[key] > 0)
