@@ -24,14 +24,14 @@ namespace welrofen
                 GameValue.type = ChangeType.empty;
                 GameValue.id = -1;
                 GameValue.isSpecial = false;
-                GameValue.onClickIcon(ChangeType.empty,-1);
+                GameValue.onClickIcon?.Invoke(ChangeType.empty,-1);
 
                 return;
             }
             GameValue.type = icon._type;
             GameValue.id = icon._id;
             GameValue.isSpecial = false;
-            GameValue.onClickIcon(icon._type,icon._id);
+            GameValue.onClickIcon?.Invoke(icon._type,icon._id);
         }
         void Start()
         {

@@ -35,7 +35,7 @@ namespace welrofen
                 GameValue.id = -1;
                 GameValue.isSpecial = false;
                 // id is still -1 here because Parse threw before assigning it.
-                GameValue.onClickIcon(ChangeType.empty, id);
+                GameValue.onClickIcon?.Invoke(ChangeType.empty, id);
                 return;
             }
             // The selection is only recorded when something listens to onClickIcon.

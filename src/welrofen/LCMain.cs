@@ -285,7 +285,7 @@ namespace welrofen {
                     _levelContent.GetChild(i).GetComponent<Outline>().enabled = _levelContent.GetChild(i).gameObject == eventData.pointerEnter;
                 }
                 GameValue.onLoadingLevel();
-            } catch (System.Exception) {
+            } catch (System.FormatException) {
             }
         }
 

@@ -74,7 +74,8 @@ namespace welrofen {
             LuaTable lvData = null;
             try {
                 lvData = LCMain.GetLevel.Invoke<int, LuaTable>(GameValue.level);
-            } catch (System.Exception) {
+            } catch (System.Exception e) {
+                Debug.LogException(e);
                 gameObject.SetActive(false);
                 yield break;
             }

@@ -21,9 +21,9 @@ namespace welrofen
             Sprite iconSprite = GameValue.GetIcon(ct, id);
             if (iconSprite == null)
             {
-                // Entries without a sprite are shown as a plain colour; the previous sprite stays
-                // on the image.
+                // Entries without a sprite are shown as a plain colour.
                 _icon.color = GameValue.GetColor(ct, id);
+                _icon.sprite = null;
             }
             else
             {
