@@ -21,7 +21,7 @@ namespace BraroRel.Plot
             // Objects loaded here receive every event first, even events not aimed at this anchor.
             for (int i = 0; i < _playList.Count; i++)
             {
-                if (_playList[i] != null) _playList[i](name, false);
+                if (_playList[i] != null) _playList[i](name, isTween);
             }
 
             if (_parents == null || _parents.Length == 0) return;

@@ -37,12 +37,12 @@ namespace BraroRel.TLPlot
 				return;
 			}
 			_playDir.Pause();
-			// Works on a copy so the asset is not marked legacy; _clip holds the copy afterwards,
-			// so each replay copies again.
-			_clip = GameObject.Instantiate(_clip);
-			_clip.legacy = true;
-			animation.AddClip(_clip, _clip.name);
-			animation.Play(_clip.name);
+			// Works on a copy so the asset is not marked legacy; each replay copies the asset
+			// again under the same name.
+			AnimationClip clip = GameObject.Instantiate(_clip);
+			clip.legacy = true;
+			animation.AddClip(clip, clip.name);
+			animation.Play(clip.name);
 		}
 	}
 }

@@ -72,8 +72,7 @@ namespace BraroRel.TLPlot
 			}
 			foreach(var e in _hangPoint)
 			{
-				// A null entry here would throw.
-				if(e.name == name)
+				if(e != null && e.name == name)
 				{
 					return e;
 				}

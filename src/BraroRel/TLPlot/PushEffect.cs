@@ -30,7 +30,7 @@ namespace BraroRel.TLPlot
             if (_selecteOneOnThere != string.Empty)
             {
                 GameObject selecteOne = PlotUtil.FindGameObject(_selecteOneOnThere);
-                if (selecteOne.activeInHierarchy == false)
+                if (selecteOne == null || selecteOne.activeInHierarchy == false)
                     return;
             }
 

@@ -47,6 +47,8 @@ namespace BraroRel.TLPlot
             {
                 // Needs a resolved director. The first PlayerRole found on it or below it picks
                 // the suffix.
+                if (_playDir == null)
+                    return;
                 Transform plot = _playDir.transform;
                 PlayerRole targer = Getplayer(plot);
                 if (targer == null)
