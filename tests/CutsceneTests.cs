@@ -55,6 +55,15 @@ namespace Tests
             return tl;
         }
 
+        /// <summary>An object under the cutscene bound to a new track of that name, the last one.</summary>
+        static GameObject Track(PlotTimeline tl, string name)
+        {
+            GameObject go = Child(tl.gameObject, name, false);
+            PlayableDirector director = tl.GetComponent<PlayableDirector>();
+            director.SetGenericBinding(((TimelineAsset)director.playableAsset).AddTrack(name, DataStreamType.None), go);
+            return go;
+        }
+
         static PlayableDirector Play(PlotTimeline tl, double until)
         {
             PlayableDirector pd = tl.GetComponent<PlayableDirector>();
@@ -311,12 +320,14 @@ end", tl);
         public void AnimationClipsPlayOnTheBoundRolesAndHolders()
         {
             AnimationClip cheer = new AnimationClip { name = "cheer", length = 1, legacy = true };
+            GameObject cart = null;
             PlotTimeline tl = Scene("Plot_001", ev =>
             {
                 Clip<PlayRoleAnim>(ev, 0, 0.5, "_streamName", "tom", "_IsRandom", true, "_RandomAnim", new[] { "idle" });
                 Clip<PlayAnimLoop>(ev, 0, 0.5, "anim", new[] { "youke_ben_idle" }, "player", "ben");
                 Clip<PlayAnimation>(ev, 0.5, 0.5, "_name", "ben_p", "_loopClip", cheer);
-            });
+                Clip<PlayAnimation>(ev, 0.5, 0.5, "_name", "kite", "_loopClip", cheer);
+            }, t => cart = Track(t, "cart"));
             PlayableDirector pd = Play(tl, 0.2);
             Assert.True(Playing("tom", "youke_tom_idle"));
             Assert.False(Playing("ben", "youke_ben_idle"));
@@ -325,6 +336,62 @@ end", tl);
             GameObject holder = GameObject.Find("RoleManager/ben_p");
             Assert.True(holder.GetComponent<Animation>()["cheer"].enabled);
             Assert.NotNull(holder.GetComponent<global::AnimationEvent>());
+            Assert.Null(cart.GetComponent<Animation>());
+        }
+
+        [Fact]
+        public void ARoleWithoutASkinOnATrackPlaysWithTheOthers()
+        {
+            PlotTimeline tl = Scene("Plot_001", ev => Clip<PlayRoleAnim>(ev, 0, 0.5, "_streamName", "ben", "_animName", "wave"),
+                t => Track(t, "cart").AddComponent<Role>());
+            PlayableDirector pd = Play(tl, 0.2);
+            Assert.Equal(PlayState.Playing, pd.state);
+            Assert.True(Playing("ben", "youke_ben_wave"));
+        }
+
+        [Fact]
+        public void AMonitorOrderClipPausedByDialoguesPutsTheOrderBackAtItsEnd()
+        {
+            Player ben = null;
+            PlotTimeline tl = Scene("Plot_001", ev =>
+            {
+                Clip<RoleSetMonitorOrder>(ev, 0, 1.5, "_isMonitorOrder", true, "_endReset", true, "_streams", new List<string> { "ben" });
+                Clip<DialoguePoint>(ev, 0.2, 0.2, "_DialogueID", "d1");
+                Clip<DialoguePoint>(ev, 0.6, 0.2, "_DialogueID", "d2");
+                Clip<PTLBehaviourBase>(ev, 2, 0.5);
+            }, t =>
+            {
+                ben = GameObject.Find("RoleManager/ben_p/ben").AddComponent<Player>();
+                Set(t, "_dialogueIDS", new[] { "d1", "d2" });
+                Set(t, "_dialogueTime", new double[] { 0.2, 0.6 });
+                Set(t, "_dialogueEndTime", new double[] { 0.4, 0.8 });
+            });
+            PlayableDirector pd = Play(tl, 0.1);
+            Assert.True(ben.GetIsMonitorOrder());
+            foreach (string id in new[] { "d1", "d2" })
+            {
+                Engine.RunUntil(() => pd.state == PlayState.Paused, 60);
+                tl.trigger(id + "end");
+                Engine.Step(1);
+                Assert.True(ben.GetIsMonitorOrder());
+            }
+            Engine.RunUntil(() => pd.time >= 1.6, 60);
+            Assert.False(ben.GetIsMonitorOrder());
+        }
+
+        [Fact]
+        public void ADelayedPropLoadsFromResourcesWhenLuaHasNoneAndAMissingOneLeavesItsPlace()
+        {
+            PlotTimeline tl = CutsceneScene.Build().GetComponent<PlotTimeline>();
+            Engine.Step(1);
+            Lua(@"
+require 'ViewFactory'
+function Chunk.run(tl)
+    function ViewFactory.load(path, parent) return nil end
+    tl:createPlotObject({ 'prefabs/BraroRel/Props/none' })
+    tl:createPlotObject({ 'prefabs/BraroRel/Props/kite' })
+end", tl);
+            Assert.NotNull(tl.transform.Find("prop_p/kite"));
         }
 
         [Fact]

@@ -133,6 +133,41 @@ function Chunk.resume() Chunk.config:resumeAni() end", config);
         }
 
         [Fact]
+        public void APlotScenePlayedAgainAfterItsEndBorrowsAndLoadsItsObjectsAgain()
+        {
+            Boot();
+            PlotConfig config = PlotScene.Story();
+            Engine.Step(1);
+            GameObject dog = config.transform.Find("dog").gameObject;
+            config.End();
+            Engine.Step(1);
+            Assert.Equal("ben_home", dog.transform.parent.name);
+
+            config.Play();
+            Assert.Same(config.transform, dog.transform.parent);
+            GameObject balloon = config.transform.Find("balloon").gameObject;
+            config.End();
+            Engine.Step(1);
+            Assert.Equal("ben_home", dog.transform.parent.name);
+            Assert.True(balloon == null);
+        }
+
+        [Fact]
+        public void APrefabAddedToASceneWithoutObjectsGoesAtItsEnd()
+        {
+            Boot();
+            PlotConfig config = Root("Plot_Empty").AddComponent<PlotConfig>();
+            Set(config, "_objects", new GameObject[0]);
+            config.gameObject.SetActive(true);
+            Engine.Step(1);
+            config.DelayAddPrefab(Resources.Load<GameObject>("prefabs/plot/balloon"));
+            GameObject balloon = config.transform.GetChild(0).gameObject;
+            config.End();
+            Engine.Step(1);
+            Assert.True(balloon == null);
+        }
+
+        [Fact]
         public void ARoleLoadsClipsByShortOrFullNameFromLuaElseFromResources()
         {
             Boot();
@@ -237,6 +272,7 @@ end", balloon, GameObject.Find("Town/ben_home/dog").GetComponent<Animation>());
         public void AnEffectFallsBackToResourcesAndASequencePlaysEachClipThenWaits()
         {
             Boot();
+            Lua("require 'ViewFactory' function Chunk.run() function ViewFactory.load(path, parent) return nil end end");
             GameObject stage = Root("stage");
             PlotEffect effect = stage.AddComponent<PlotEffect>();
             Set(effect, "_path", "prefabs/BraroRel/Effects/star");

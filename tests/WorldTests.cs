@@ -272,6 +272,9 @@ end", Get<BraroRel.Outback>("Town/Outback"));
             BraroRel.Outback outback = Get<BraroRel.Outback>("Town/Outback");
             int focus = 0;
             outback.onApplicationFocus = () => focus++;
+            // The focus at launch is no absence.
+            Engine.Focus(true);
+            Assert.Equal(0, focus);
             // 15 minutes away.
             SetZone("Asia/Kolkata");
             Engine.Focus(false);

@@ -23,9 +23,9 @@ namespace BraroRel {
             } else {
                 backtime = (int)(DateTime.Now.Ticks / TimeSpan.TicksPerMinute);
                 int lee = backtime - leavetime;
-                // The callback runs only after 20 or more minutes away; shorter absences do
-                // nothing.
-                if (lee >= 20) {
+                // The callback runs only after 20 or more minutes away; shorter absences, and the
+                // focus at launch before any leave, do nothing.
+                if (leavetime > 0 && lee >= 20) {
                     if (onApplicationFocus != null) {
                         onApplicationFocus();
                     }

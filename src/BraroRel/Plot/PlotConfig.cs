@@ -108,7 +108,7 @@ namespace BraroRel.Plot
             _objects = newList(_objects, _objects.Length + 1);
             GameObject to = Instantiate(addPrefab, transform);
             _objects[_objects.Length - 1] = to;
-            _parents = newList(_parents, _parents.Length + 1);
+            _parents = newList(_parents, _objects.Length);
             // Parent set to this transform so End destroys the instance instead of reparenting it.
             _parents[_parents.Length - 1] = transform;
         }
@@ -269,12 +269,10 @@ namespace BraroRel.Plot
             _storyDialogueBack = _bubbleBack = null;
             _buildingFinishBack = null;
             if (_objects == null || _objects.Length <= 0) return;
-            PlotEvent evt = null;
             for (int i = 0; i < _objects.Length; i++)
             {
                 if (_objects[i] == null) continue;
-                evt = _objects[i].GetComponentInChildren<PlotAnimator>();
-                if (evt != null)
+                foreach (PlotEvent evt in _objects[i].GetComponentsInChildren<PlotEvent>())
                     evt.executor = null;
                 // Objects created by the scene are destroyed; borrowed ones go back to their
                 // original parent.
@@ -288,6 +286,7 @@ namespace BraroRel.Plot
                 else
                     _objects[i].transform.SetParent(_parents[i]);
                 _objects[i] = null;
+                _parents[i] = null;
             }
         }
 

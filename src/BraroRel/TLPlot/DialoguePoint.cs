@@ -37,6 +37,7 @@ namespace BraroRel.TLPlot
 			{
 				return;
 			}
+			_isPlay = false;
 			if (_playDir == null)
 			{
 				return;

@@ -122,7 +122,7 @@ namespace BraroRel.TLPlot
 			{
 				go = objs[0] as GameObject;
 			}
-			else
+			if(go == null)
 			{
 				go = ResourcesUtil.Load<GameObject>(_path);
 				if (go == null)
@@ -164,8 +164,8 @@ namespace BraroRel.TLPlot
 			}
 			_path = path;
 			initPlotObject();
-			// go may be null here if loading failed.
-			Role r = go.GetComponentInChildren<Role>();
+			// go is null here if loading failed or the path is a role's.
+			Role r = go != null ? go.GetComponentInChildren<Role>() : null;
 			if(r)
 			{
 				_roleObj = RoleObject.create(r, _roleName, _skinName);

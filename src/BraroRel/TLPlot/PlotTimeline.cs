@@ -194,7 +194,7 @@ namespace BraroRel.TLPlot
                     if (state || !isResetPos)
                     {
                         // Fixed skin offset (0, 58.35, -100) that every role is put back to.
-                        role.skin.transform.localPosition = new Vector3(0f, 58.35f, -100f);
+                        if (role.skin) role.skin.transform.localPosition = new Vector3(0f, 58.35f, -100f);
                         if (isStoryTimeline && pr != null)
                         {
                             pr.roleResetZ();
@@ -510,7 +510,7 @@ namespace BraroRel.TLPlot
                 }
             }
 
-            if (obj == null) { return; }
+            if (obj == null || obj.name != name) { return; }
             Animation anim = obj.GetComponent<Animation>();
             AnimationEvent a = obj.GetComponent<AnimationEvent>();
 

@@ -19,8 +19,7 @@ namespace BraroRel.TLPlot
 		bool _noIdleAni = false;//添加此属性在FixedStoryDialogueEnd函数内会监听       播放idle动画        true:不播放     false:播放
 		public override void OnBehaviourPlay(Playable playable, FrameData info)
 		{
-			// Pause reports only after a play has been seen. The flag is never cleared, so each
-			// later pause reports again.
+			// Pause reports only after a play has been seen, once per play.
 			_isPlay = true;
 			if (_playDir == null)
 			{
@@ -37,6 +36,7 @@ namespace BraroRel.TLPlot
 			{
 				return;
 			}
+			_isPlay = false;
 			if (_playDir == null)
 			{
 				return;

@@ -30,7 +30,9 @@ namespace BraroRel.TLPlot
             }
 
             // Roles are added in output order, not _streams order. A binding without a Player adds
-            // null.
+            // null. Each play records afresh.
+            _roles.Clear();
+            _monitorOrder.Clear();
             foreach (var item in _playDir.playableAsset.outputs)
             {
                 if (_streams.IndexOf(item.streamName)!=-1)
@@ -75,8 +77,7 @@ namespace BraroRel.TLPlot
                 role = _roles[i];
                 if (role)
                 {
-                    // Restores by index. Neither list is cleared, so each play appends another set
-                    // of entries.
+                    // Restores by index.
                     role.SetIsMonitorOrder(_monitorOrder[i]);
                 }
                 
